@@ -1,0 +1,66 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+
+namespace REST
+{
+    public class Credentials
+    {
+        #region Properties
+        public bool isMaster;
+        private string _Url;
+        private Uri URI;
+        public string Version { get; set; }
+        public string Url
+        {
+            get
+            {
+                if(URI == null)
+                    return null;
+                else
+                    return URI.AbsoluteUri.TrimEnd('/');
+            }
+            set
+            {
+                Uri dummy;
+                if (Uri.TryCreate(value, UriKind.Absolute, out dummy))
+                {
+                    string newUrl;
+                    if (dummy.Scheme == Uri.UriSchemeHttps)
+                        newUrl = dummy.AbsoluteUri;
+                    else
+                        newUrl = string.Format("https://{0}:{1}{2}", dummy.DnsSafeHost, dummy.Port.ToString(), dummy.AbsolutePath);
+
+                    if (newUrl.EndsWith("/api"))
+                        newUrl = newUrl.Replace("/api", "");
+
+                    //trim last "/"
+                    if (newUrl.EndsWith("/"))
+                        newUrl = newUrl.Trim('/');
+
+                    URI = new Uri(newUrl);
+                }
+            }
+        }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public string Name { get; set; }
+        public string PublicKey { get; set; }
+        public string PrivateKey { get; set; }
+        #endregion
+
+        private Boolean UrlIsValid(String hostname)
+        {
+            try
+            {
+                Dns.Resolve(hostname);
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+    }
+}
