@@ -9,6 +9,7 @@ using System.Web.Script.Serialization;
 using System.Linq;
 using Microsoft.Win32;
 using REST;
+using BESAPI_Namespace = REST.BESAPI_Namespace;
 
 namespace Sync
 {

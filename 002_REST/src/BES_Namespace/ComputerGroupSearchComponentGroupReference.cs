@@ -52,4 +52,14 @@ namespace REST.BES_Namespace
 			}
 		}
 	}
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+	public enum ComputerGroupSearchComponentGroupReferenceComparison {
+
+		IsMember,
+
+		IsNotMember,
+	}
 }

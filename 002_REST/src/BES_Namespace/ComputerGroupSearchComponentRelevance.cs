@@ -51,4 +51,14 @@ namespace REST.BES_Namespace
 			}
 		}
 	}
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+	public enum ComputerGroupSearchComponentRelevanceComparison {
+
+		IsTrue,
+
+		IsFalse,
+	}
 }
