@@ -4,8 +4,10 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
-dotnet build 001_Sync/Sync.csproj -nologo -v:q
-dotnet build Tests/Tests.csproj -nologo -v:q
+dotnet build 001_Sync/Sync.csproj -nologo -v:q -clp:NoSummary
+dotnet build stubs/IemServer/IemServer.csproj -nologo -v:q -clp:NoSummary
+stubs/trust-cert.sh
+dotnet build Tests/Tests.csproj -nologo -v:q -clp:NoSummary
 
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)
 set +e
