@@ -6,6 +6,7 @@ export MONO_IOMAP=all
 
 dotnet build 001_Sync/Sync.csproj -nologo -v:q -clp:NoSummary
 dotnet build stubs/IemServer/IemServer.csproj -nologo -v:q -clp:NoSummary
+dotnet build stubs/Catalogue/Catalogue.csproj -nologo -v:q -clp:NoSummary
 stubs/trust-cert.sh
 dotnet build Tests/Tests.csproj -nologo -v:q -clp:NoSummary
 

@@ -76,3 +76,14 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>The catalogue stand-in (plain HTTP on localhost), serving a folder of the test's own.</summary>
+    public class CatalogueStandIn : StandIn
+    {
+        public CatalogueStandIn(string folder, string password = Password) : base("Catalogue", User + " " + password + " \"" + folder + "\"") { }
+
+        public string Url { get { return "http://localhost:" + Port; } }
+    }
+}

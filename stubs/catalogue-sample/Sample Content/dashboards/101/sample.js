@@ -1,0 +1,1 @@
+document.getElementById("sample").textContent = "The sample dashboard is installed.";
