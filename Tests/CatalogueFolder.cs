@@ -8,6 +8,11 @@ namespace Tests
     {
         public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "catalogue-" + Guid.NewGuid().ToString("N"));
 
+        public CatalogueFolder()
+        {
+            Directory.CreateDirectory(Path);
+        }
+
         public string Site(string name, bool isPrivate, string description = "From the catalogue")
         {
             var dir = System.IO.Path.Combine(Path, name);

@@ -80,6 +80,7 @@ namespace Tests
             var js = new JavaScriptSerializer();
             var value = js.Deserialize<Dictionary<string, string>>(stored[0].Value);
             Assert.Equal("[2,3]", value["value"]);
+            Assert.Contains(" GMT-0500 ", value["lastDateSaved"]);
         }
 
         [Fact]

@@ -144,7 +144,7 @@ namespace Sync
                 + Environment.NewLine + "    restPass: XXXX "
                 + Environment.NewLine + "    debugLevel: " + debugLevel
                 + Environment.NewLine + "    keepLogs: " + keepLogs
-                , Log.Stack(), startTime, false, 15);
+                , Log.Stack(), startTime, false, keepLogs);
             Console.WriteLine("-------------------------------------------------------------------------------");
 
             //--- parameter error checking -------------------------------------------------- 
@@ -891,12 +891,12 @@ namespace Sync
 
                 case "weekly":
                     {
-                        return timeSpan.TotalDays * 7 > (7 * synchMultiplier);
+                        return timeSpan.TotalDays > (7 * synchMultiplier);
                     }
 
                 case "monthly":
                     {
-                        return timeSpan.TotalDays * 30 > ((30 * synchMultiplier));
+                        return timeSpan.TotalDays > ((30 * synchMultiplier));
                     }
             }
             return false;

@@ -38,7 +38,10 @@ namespace REST
                     if (newUrl.EndsWith("/"))
                         newUrl = newUrl.Trim('/');
 
-                    URI = new Uri(newUrl);
+                    // A value read as a scheme without a host (e.g. "localhost:52311") can't be
+                    // rebuilt as a URL; it is ignored like a value that does not parse.
+                    if (Uri.TryCreate(newUrl, UriKind.Absolute, out dummy))
+                        URI = dummy;
                 }
             }
         }

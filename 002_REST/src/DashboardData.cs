@@ -61,7 +61,7 @@ namespace REST
                     dashboardVariableValue.Add("dateSaved", DateTime.Now.ToUniversalTime().ToString("MM/dd/yy"));
                     dashboardVariableValue.Add("value", "");
                     dashboardVariableValue.Add("name", cleanName);
-                    dashboardVariableValue.Add("lastDateSaved", DateTime.Now.ToUniversalTime().ToString("ddd MMM dd hh:mm:ss GMT-0500 yyyy"));
+                    dashboardVariableValue.Add("lastDateSaved", DateTime.Now.ToUniversalTime().ToString("ddd MMM dd hh:mm:ss 'GMT-0500' yyyy"));
                     dashboardVariableValue["value"] = js.Serialize(value);
                     dashboardVariableValue["serializedValue"] = js.Serialize(dashboardVariableValue["value"]);
                     dashboardData.Value = js.Serialize(dashboardVariableValue);

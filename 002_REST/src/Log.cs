@@ -149,7 +149,7 @@ namespace REST
             string filePath2 = AppDomain.CurrentDomain.BaseDirectory + "\\" + startTime.ToString("yyyyMMddHHmm") + "_Synch.xml";
             if (File.Exists(filePath))
             {
-                File.Copy(filePath, filePath2);
+                File.Copy(filePath, filePath2, true);
                 
                 //cleanup
                 try

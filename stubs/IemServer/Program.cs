@@ -100,7 +100,8 @@ IResult SaveVariable(HttpRequest r, string dashboard, string name, XElement doc)
 {
     var data = doc?.Element("DashboardData");
     if (data == null) return Error(400, "Expected a BESAPI document with a DashboardData element.");
-    name ??= (string)data.Element("Name");
+    // The document names the variable; the name in the path is only a fallback.
+    name = (string)data.Element("Name") ?? name;
     if (string.IsNullOrEmpty(name)) return Error(400, "DashboardData has no Name.");
     lock (state)
     {
@@ -116,6 +117,7 @@ IResult SaveVariable(HttpRequest r, string dashboard, string name, XElement doc)
 }
 
 app.MapPost("/api/dashboardvariables/{dashboard}", async (HttpRequest r, string dashboard) => SaveVariable(r, dashboard, null, await ReadDoc(r)));
+// Replaces one variable.
 app.MapPost("/api/dashboardvariable/{dashboard}/{name}", async (HttpRequest r, string dashboard, string name) => SaveVariable(r, dashboard, name, await ReadDoc(r)));
 
 // --- sites -----------------------------------------------------------------------------------
