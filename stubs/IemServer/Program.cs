@@ -178,16 +178,26 @@ app.MapGet("/api/{plural}/custom/{site}", (HttpRequest r, string plural, string 
 app.MapPost("/api/{plural}/custom/{site}", async (HttpRequest r, string plural, string site) =>
 {
     if (KindOf(plural) == null) return Error(404, "Unknown resource: " + plural);
-    var items = (await ReadDoc(r))?.Elements().Where(e => KindOf(plural) != null && (e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis")).ToList();
+    var items = (await ReadDoc(r))?.Elements().Where(e => e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis").ToList();
     if (items == null || items.Count == 0) return Error(400, "Expected a BES document with a Fixlet, Task or Analysis.");
+    if (items.Any(e => string.IsNullOrWhiteSpace((string)e.Element("Title")))) return Error(400, "A Title is required.");
     lock (state)
     {
         if (!state.Sites.ContainsKey(site)) return Error(404, "Site not found: " + site);
-        var created = items.Select(e => new Content { Id = ++state.LastId, Site = site, Kind = e.Name.LocalName, Body = e, LastModified = DateTime.UtcNow }).ToList();
+        var created = items.Select(e => new Content { Id = ++state.LastId, Site = site, Kind = e.Name.LocalName, Body = e }).ToList();
+        created.ForEach(Stamp);
         state.Contents.AddRange(created);
         return Doc("BESAPI", created.Select(c => Entry(r, c)));
     }
 });
+
+// As the server does, stored content carries its own modification time as a MIME field.
+void Stamp(Content c)
+{
+    c.LastModified = DateTime.UtcNow;
+    c.Body.Elements("MIMEField").Where(m => (string)m.Element("Name") == "x-fixlet-modification-time").Remove();
+    c.Body.Add(new XElement("MIMEField", new XElement("Name", "x-fixlet-modification-time"), new XElement("Value", c.LastModified.ToString("r"))));
+}
 
 // One id space for fixlets and tasks: /api/fixlet/... addresses either.
 Content Find(string kind, string site, int id) =>
@@ -206,13 +216,14 @@ app.MapPut("/api/{kind}/custom/{site}/{id:int}", async (HttpRequest r, string ki
 {
     var body = (await ReadDoc(r))?.Elements().FirstOrDefault(e => e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis");
     if (body == null) return Error(400, "Expected a BES document with a Fixlet, Task or Analysis.");
+    if (string.IsNullOrWhiteSpace((string)body.Element("Title"))) return Error(400, "A Title is required.");
     lock (state)
     {
         var c = Find(kind, site, id);
         if (c == null) return Error(404, kind + " not found: " + site + "/" + id);
         c.Body = body;
         c.Kind = body.Name.LocalName;
-        c.LastModified = DateTime.UtcNow;
+        Stamp(c);
         return Doc("BESAPI", new[] { Entry(r, c) });
     }
 });
