@@ -8,6 +8,7 @@ dotnet build 001_Sync/Sync.csproj -nologo -v:q -clp:NoSummary
 dotnet build stubs/IemServer/IemServer.csproj -nologo -v:q -clp:NoSummary
 dotnet build stubs/Catalogue/Catalogue.csproj -nologo -v:q -clp:NoSummary
 stubs/trust-cert.sh
+dotnet build 002_REST/example/Example.csproj -nologo -v:q -clp:NoSummary
 dotnet build Tests/Tests.csproj -nologo -v:q -clp:NoSummary
 
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)
