@@ -8,7 +8,9 @@ dir="$here/cert"
 trusted=/usr/local/share/ca-certificates/bigfixmesync-stand-in.crt
 mkdir -p "$dir"
 if [ ! -f "$dir/localhost.pfx" ]; then
-    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost" \
+    # A subject of its own for each certificate made: Mono's store files certificates by subject,
+    # so a new one with the subject of an older one would not replace it there.
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost/O=stand-in $(date +%s%N)" \
         -keyout "$dir/localhost.key" -out "$dir/localhost.crt" \
         -addext "subjectAltName=DNS:localhost" \
         -addext "basicConstraints=critical,CA:TRUE" \
