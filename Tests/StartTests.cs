@@ -169,6 +169,8 @@ namespace Tests
                 SetCatalogue(server, catalogue);
                 for (int i = 0; i < 3; i++)
                 {
+                    // History is keyed by the second; runs in the same second would share one entry.
+                    System.Threading.Thread.Sleep(1000);
                     SetSchedule(server, "Daily", DateTime.Now.AddDays(1), true);
                     plugin.Run(server.Url, StandIn.User, StandIn.Password);
                 }
