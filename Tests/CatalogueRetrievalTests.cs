@@ -33,7 +33,7 @@ namespace Tests
             var bfme = new Credentials { isMaster = true, Url = catalogue.Url, Username = StandIn.User, Password = password };
             var master = server.Credentials();
             master.isMaster = false;
-            using (var sites = new Sites(DateTime.Now, bfme, master, pluginPath, 10))
+            using (var sites = new Sites(StandIn.StartTime, bfme, master, pluginPath, 10))
             {
                 return sites.retrieveBFMESites(new List<GuidTableObject>(), true);
             }

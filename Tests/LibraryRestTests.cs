@@ -70,8 +70,8 @@ namespace Tests
         [Fact]
         public void DashboardVariableIsCreatedThenUpdated()
         {
-            Assert.Equal("", DashboardData.Save("LibraryVar", new List<int> { 1 }, credentials, DateTime.Now, 10));
-            Assert.Equal("", DashboardData.Save("LibraryVar", new List<int> { 2, 3 }, credentials, DateTime.Now, 10));
+            Assert.Equal("", DashboardData.Save("LibraryVar", new List<int> { 1 }, credentials, StandIn.StartTime, 10));
+            Assert.Equal("", DashboardData.Save("LibraryVar", new List<int> { 2, 3 }, credentials, StandIn.StartTime, 10));
 
             var read = RESTAPI.getREST("/api/dashboardvariables/SyncBFME.ojo", credentials, true);
             Assert.False(read.isError, read.ErrorMessage);

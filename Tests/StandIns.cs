@@ -17,6 +17,11 @@ namespace Tests
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
         public const string User = "admin";
         public const string Password = "secret";
+        /// <summary>
+        /// One start time for every Log call of the test process, as Program.startTime is for a
+        /// run: the run log keeps one document per process.
+        /// </summary>
+        public static readonly DateTime StartTime = DateTime.Now;
         public readonly int Port = FreePort();
         readonly Process process;
 
