@@ -56,6 +56,10 @@ async Task<XElement> ReadDoc(HttpRequest r)
     catch (System.Xml.XmlException) { return null; }
 }
 
+// The Site (or CustomSite) of a BES document, and its fixlets, tasks and analyses.
+XElement SiteOf(XElement doc) => doc?.Elements().FirstOrDefault(e => e.Name == "Site" || e.Name == "CustomSite");
+List<XElement> ContentOf(XElement doc) => doc?.Elements().Where(e => e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis").ToList() ?? new List<XElement>();
+
 XElement Entry(HttpRequest r, Content c)
 {
     var kind = c.Kind.ToLowerInvariant();
@@ -128,7 +132,7 @@ app.MapGet("/api/sites", (HttpRequest r) =>
 
 app.MapPost("/api/sites", async (HttpRequest r) =>
 {
-    var site = (await ReadDoc(r))?.Elements().FirstOrDefault(e => e.Name == "Site" || e.Name == "CustomSite");
+    var site = SiteOf(await ReadDoc(r));
     var name = (string)site?.Element("Name");
     if (string.IsNullOrWhiteSpace(name)) return Error(400, "Expected a BES document with a Site holding a Name.");
     lock (state)
@@ -148,7 +152,7 @@ app.MapGet("/api/site/custom/{site}", (string site) =>
 
 app.MapPut("/api/site/custom/{site}", async (HttpRequest r, string site) =>
 {
-    var body = (await ReadDoc(r))?.Elements().FirstOrDefault(e => e.Name == "Site" || e.Name == "CustomSite");
+    var body = SiteOf(await ReadDoc(r));
     if (body == null) return Error(400, "Expected a BES document with a Site.");
     lock (state)
     {
@@ -178,8 +182,8 @@ app.MapGet("/api/{plural}/custom/{site}", (HttpRequest r, string plural, string 
 app.MapPost("/api/{plural}/custom/{site}", async (HttpRequest r, string plural, string site) =>
 {
     if (KindOf(plural) == null) return Error(404, "Unknown resource: " + plural);
-    var items = (await ReadDoc(r))?.Elements().Where(e => e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis").ToList();
-    if (items == null || items.Count == 0) return Error(400, "Expected a BES document with a Fixlet, Task or Analysis.");
+    var items = ContentOf(await ReadDoc(r));
+    if (items.Count == 0) return Error(400, "Expected a BES document with a Fixlet, Task or Analysis.");
     if (items.Any(e => string.IsNullOrWhiteSpace((string)e.Element("Title")))) return Error(400, "A Title is required.");
     lock (state)
     {
@@ -214,7 +218,7 @@ app.MapGet("/api/{kind}/custom/{site}/{id:int}", (string kind, string site, int 
 
 app.MapPut("/api/{kind}/custom/{site}/{id:int}", async (HttpRequest r, string kind, string site, int id) =>
 {
-    var body = (await ReadDoc(r))?.Elements().FirstOrDefault(e => e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis");
+    var body = ContentOf(await ReadDoc(r)).FirstOrDefault();
     if (body == null) return Error(400, "Expected a BES document with a Fixlet, Task or Analysis.");
     if (string.IsNullOrWhiteSpace((string)body.Element("Title"))) return Error(400, "A Title is required.");
     lock (state)
