@@ -1,10 +1,9 @@
 #!/usr/bin/env bash
-# Builds both parts and the tests, then runs the tests under Mono.
+# Builds the stand-ins, the example and the tests (which build both parts), then runs the tests under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
-dotnet build 001_Sync/Sync.csproj -nologo -v:q -clp:NoSummary
 dotnet build stubs/IemServer/IemServer.csproj -nologo -v:q -clp:NoSummary
 dotnet build stubs/Catalogue/Catalogue.csproj -nologo -v:q -clp:NoSummary
 stubs/trust-cert.sh

@@ -18,11 +18,6 @@ namespace Tests
             return plugin;
         }
 
-        static void SetCatalogue(IemStandIn server, CatalogueStandIn catalogue)
-        {
-            Variables.Set(server.Credentials(), "bigfixMeCreds", new[] { new { Url = catalogue.Url, Username = StandIn.User, Password = StandIn.Password } });
-        }
-
         static void SetSchedule(IemStandIn server, string freq, DateTime next, bool now, int multiplier = 1)
         {
             Variables.Set(server.Credentials(), "SyncSchedule", new[]
@@ -119,7 +114,7 @@ namespace Tests
                 var plugin = Installed(server);
                 var credentials = server.Credentials();
                 var cache = Path.Combine(plugin.Folder, "AllBigfixMe.xml");
-                SetCatalogue(server, catalogue);
+                Variables.SetCatalogue(server.Credentials(), catalogue);
 
                 // SyncNow syncs, and is reset.
                 SetSchedule(server, "Daily", DateTime.Now.AddDays(3), true);
@@ -166,7 +161,7 @@ namespace Tests
 
                 for (int i = 0; i < 6; i++)
                     File.WriteAllText(Path.Combine(plugin.Folder, "20190101000" + i + "_Synch.xml"), "<entries />");
-                SetCatalogue(server, catalogue);
+                Variables.SetCatalogue(server.Credentials(), catalogue);
                 for (int i = 0; i < 3; i++)
                 {
                     // History is keyed by the second; runs in the same second would share one entry.
@@ -193,7 +188,7 @@ namespace Tests
             using (var catalogue = new CatalogueStandIn(new CatalogueFolder().Path))
             {
                 var plugin = Installed(server);
-                SetCatalogue(server, catalogue);
+                Variables.SetCatalogue(server.Credentials(), catalogue);
 
                 var output = plugin.Run(server.Url, StandIn.User, StandIn.Password);
 

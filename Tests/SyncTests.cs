@@ -32,7 +32,7 @@ namespace Tests
             catalogueServer = new CatalogueStandIn(catalogue.Path);
             plugin = new PluginFolder();
             plugin.Run(server.Url, StandIn.User, StandIn.Password);
-            Variables.Set(credentials, "bigfixMeCreds", new[] { new { Url = catalogueServer.Url, Username = StandIn.User, Password = StandIn.Password } });
+            Variables.SetCatalogue(credentials, catalogueServer);
         }
 
         public void Dispose()
