@@ -21,7 +21,7 @@ namespace Tests
             return dir;
         }
 
-        /// <summary>A .bes file holding one Fixlet, Task or Analysis with the catalogue's MIME fields.</summary>
+        /// <summary>A .bes file holding one Fixlet, Task, Analysis or other item with the catalogue's MIME fields.</summary>
         public static void Content(string site, string kind, string title, string id, string modified = "Tue, 01 Dec 2026 10:00:00 GMT", string versions = null)
         {
             var mime = "<MIMEField><Name>bigfixme-ID</Name><Value>" + id + "</Value></MIMEField>"

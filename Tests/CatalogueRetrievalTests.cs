@@ -27,13 +27,23 @@ namespace Tests
         }
 
         // As Program.Main builds it: catalogue credentials marked master, the server's not.
+        Sites NewSites(CatalogueStandIn catalogue, string password = StandIn.Password)
+        {
+            var bfme = new Credentials { isMaster = true, Url = catalogue.Url, Username = StandIn.User, Password = password };
+            return new Sites(StandIn.StartTime, bfme, Master(), pluginPath, 10);
+        }
+
+        Credentials Master()
+        {
+            var master = server.Credentials();
+            master.isMaster = false;
+            return master;
+        }
+
         List<SiteConfig> Retrieve(CatalogueStandIn catalogue, string password = StandIn.Password)
         {
             DashboardData.DashboardVariables.Clear();
-            var bfme = new Credentials { isMaster = true, Url = catalogue.Url, Username = StandIn.User, Password = password };
-            var master = server.Credentials();
-            master.isMaster = false;
-            using (var sites = new Sites(StandIn.StartTime, bfme, master, pluginPath, 10))
+            using (var sites = NewSites(catalogue, password))
             {
                 return sites.retrieveBFMESites(new List<GuidTableObject>(), true);
             }
@@ -68,6 +78,22 @@ namespace Tests
                 Assert.Equal(4, Assert.Single(sites).Contents.Count);
                 Assert.Null(DashboardData.Get("Retrieval Site_Content"));
                 Assert.NotNull(DashboardData.Get("BigfixMeSites"));
+            }
+        }
+
+        [Fact]
+        public void WithoutSitesFromTheCallerTheyAreReadAgainAndAMissingServerSiteGetsTheirContent()
+        {
+            using (var catalogue = new CatalogueStandIn(folder.Path))
+            {
+                Retrieve(catalogue);
+                DashboardData.Save("BigfixMeSites", new List<SiteConfig> { new SiteConfig { Site = "Retrieval Site", SlaveSite = "Filled Site" } }, Master(), StandIn.StartTime, 10);
+
+                using (var sites = NewSites(catalogue))
+                    sites.SyncBFMESites(new InfrastructureConfig { credentials = Master() }, new List<SiteConfig>(), new List<GuidTableObject>());
+
+                var fixlets = RESTAPI.getREST("/api/fixlets/custom/Filled%20Site", Master(), true).besapi.Items;
+                Assert.Equal("F1", Assert.Single(fixlets.Cast<REST.BESAPI_Namespace.BESAPIFixlet>()).Name);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using REST;
+using REST.BES_Namespace;
 using REST.BESAPI_Namespace;
 using Sync;
 using Xunit;
@@ -71,6 +72,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TheOriginalInstallFixletIsFoundAndDeleted()
+        {
+            using (var server = new IemStandIn())
+            {
+                var credentials = server.Credentials();
+                new Site { Name = "Old Site", Description = "d" }.Save(credentials);
+                var original = new FixletWithActions { Title = Install.installFixletName, Items = new object[] { new RelevanceString("true") } };
+                RESTAPI.postREST("/api/fixlets/custom/Old%20Site", credentials, new BES { Items = new object[] { original }, ItemsElementName = new[] { ItemsChoiceType2.Fixlet } });
+
+                new Install(StandIn.StartTime, credentials).deleteOriginalInstallFixlet();
+
+                Assert.Null(RESTAPI.getREST("/api/fixlets/custom/Old%20Site", credentials, true).besapi.Items);
+            }
+        }
+
+        [Fact]
         public void WithoutCatalogueCredentialsNothingIsSynced()
         {
             using (var server = new IemStandIn())
@@ -81,7 +98,7 @@ namespace Tests
 
                 var history = Variables.Get<Sync.Objects.KeyValuePair>(server.Credentials(), "History").Select(h => h.Value).ToList();
                 Assert.Contains("Bigfix.me Credentials not set cannot start Synch", history);
-                Assert.Contains("ERROR:  bigfix.me credentials not set!", history);
+                Assert.DoesNotContain("ERROR:  bigfix.me credentials not set!", history);
                 Assert.False(File.Exists(Path.Combine(plugin.Folder, "AllBigfixMe.xml")));
                 Assert.Null(Variables.Get(server.Credentials(), "SyncSchedule"));
             }
@@ -162,6 +179,11 @@ namespace Tests
                 for (int i = 0; i < 6; i++)
                     File.WriteAllText(Path.Combine(plugin.Folder, "20190101000" + i + "_Synch.xml"), "<entries />");
                 Variables.SetCatalogue(server.Credentials(), catalogue);
+                // Entries of an earlier year change are older than every new run's.
+                Variables.Set(server.Credentials(), "History", new[]
+                {
+                    new { Key = "12/30/2024 10:00:00 AM", Value = "old" }, new { Key = "01/03/2025 10:00:00 AM", Value = "old" }, new { Key = "01/02/2025 10:00:00 AM", Value = "old" },
+                });
                 for (int i = 0; i < 3; i++)
                 {
                     // History is keyed by the second; runs in the same second would share one entry.

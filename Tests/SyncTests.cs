@@ -88,13 +88,18 @@ namespace Tests
 
             Map();
             Sync();
+            var cache = Path.Combine(plugin.Folder, "AllBigfixMe.xml");
+            var staleCache = File.ReadAllText(cache);
+            CatalogueFolder.Content(site, "Fixlet", "F2", "12");
+            Sync();
             var content = Variables.Get(credentials, "Catalogue Site_Content");
             var files = Variables.Get(credentials, ServerSite + "_Dashboard_Files");
             catalogueServer.Dispose();
+            File.WriteAllText(cache, staleCache);
 
             Sync();
 
-            Assert.Equal("F1", Assert.Single(List<BESAPIFixlet>("fixlets")).Name);
+            Assert.Equal(new[] { "F1", "F2" }, List<BESAPIFixlet>("fixlets").Select(f => f.Name).OrderBy(n => n));
             Assert.Equal(content, Variables.Get(credentials, "Catalogue Site_Content"));
             Assert.Equal(files, Variables.Get(credentials, ServerSite + "_Dashboard_Files"));
             Assert.Equal("Scheduled Sync; Successful!", LastHistory());
@@ -128,6 +133,7 @@ namespace Tests
             CatalogueFolder.Content(site, "Task", "T1", "12");
             CatalogueFolder.Content(site, "Analysis", "A1", "13");
             CatalogueFolder.Content(site, "Fixlet", "Dropped", "14");
+            CatalogueFolder.Content(site, "Baseline", "Other kind", "15");
             Map();
 
             Sync();

@@ -109,9 +109,9 @@ namespace Sync
         private string putFile(string fileName)
         {
             string urlToPost;
-            // "ActionSite" stands for the master action site, which uses the master URL instead of
+            // "ActionSite" stands for the master action site, whose files path is used instead of
             // a custom-site path.
-            if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master"; }
+            if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master/files"; }
             else { urlToPost = masterCreds.Url + "/api/site/custom/" + InstallSiteName + "/files"; }
 
             RESTResult result = null;
@@ -137,7 +137,7 @@ namespace Sync
         private string deleteFile(string fileID, string fileName)
         {
             string urlToPost;
-            if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master"; }
+            if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master/file/" + fileID; }
             else { urlToPost = masterCreds.Url + "/api/site/custom/" + InstallSiteName + "/file/" + fileID; }
 
             RESTResult result = null;
@@ -242,7 +242,7 @@ namespace Sync
                         {
                             if (debugLevel >= 3)
                             { Log.Add("Found Install Fixlet in IEM Site: " + siteName, Log.Stack(), startTime, false, 15); }
-                            return false;
+                            return !RESTAPI.deleteREST(((BESAPI_Namespace.BESAPIFixlet)item).Resource, masterCreds).isError;
                         }
                     }
                 }

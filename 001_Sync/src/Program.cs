@@ -197,8 +197,14 @@ namespace Sync
             catch (Exception ex)
             {
                 ex.ToString();
-                // Created already owned by this process. Exiting releases it.
-                SingleInstanceMutex = new Mutex(true, AppMutex); // Only one instance of this app will run 
+                // Created already owned by this process, unless another instance created it
+                // first. Exiting releases it.
+                SingleInstanceMutex = new Mutex(true, AppMutex, out bool createdNew); // Only one instance of this app will run 
+                if (!createdNew)
+                {
+                    Log.Add("WARNING:  This application is already running!" + Environment.NewLine + "Exiting Application", Log.Stack(), startTime, false, 15);
+                    return;
+                }
             }
 
             try
@@ -555,10 +561,9 @@ namespace Sync
             }
             else
             {
-                // Exiting is called here without returning. The null list then sends the run to
-                // the exit below.
                 Log.Add("Bigfix.me Credentials not set. Cannot start Synch, open the dashbaord and set them", Log.Stack(), startTime, true, 15);
                 Exiting("Bigfix.me Credentials not set cannot start Synch");
+                return;
 
             }
             if (infrastructureListforBfme != null && infrastructureListforBfme.Count > 0)
@@ -617,6 +622,7 @@ namespace Sync
             else
             {
                 Log.Add("\tERROR: cannot find the plugin Dir", Log.Stack(), startTime, false, 15);
+                SyncError += "Sites Sync Errors; ";
             }
 
             //--- Update the Guids Table Dashboard ----------------------------------------------------
@@ -747,6 +753,10 @@ namespace Sync
 
 
                 string updateSched = DashboardData.Save("SyncSchedule", syncSchedule, masterCreds, startTime, debugLevel);
+                if (!String.IsNullOrEmpty(updateSched) && updateSched.ToLower().StartsWith("error:"))
+                {
+                    throw new Exception(updateSched);
+                }
                 Log.Add("\tUpdate Complete!", Log.Stack(), startTime, false, 15);
                 // The log file is saved only for runs that actually copied sites, not for
                 // schedule-only runs.
@@ -999,8 +1009,8 @@ namespace Sync
                 else
                 {
                     // Sorting by key makes equal keys adjacent, which is what the duplicate check
-                    // below relies on. The order is that of the key text, month first.
-                    histDashboard = histDashboard.OrderByDescending(x => x.Key).ToList();
+                    // below relies on. The order is that of the time the key names.
+                    histDashboard = histDashboard.OrderByDescending(x => historyTime(x.Key)).ToList();
                 }
                 List<Objects.KeyValuePair> newHistory = new List<Objects.KeyValuePair>();
 
@@ -1054,8 +1064,19 @@ namespace Sync
             }
 
             // Re-Save History
-            DashboardData.Save("History", histDashboard.OrderByDescending(x => x.Key).ToList(), masterCreds, startTime, debugLevel);
+            DashboardData.Save("History", histDashboard.OrderByDescending(x => historyTime(x.Key)).ToList(), masterCreds, startTime, debugLevel);
 
+        }
+
+        /// <summary>
+        /// The time a history key names, read as it was written; a key that is not a time sorts
+        /// last.
+        /// </summary>
+        private static DateTime historyTime(string key)
+        {
+            DateTime time;
+            DateTime.TryParse(key, out time);
+            return time;
         }
     }
 }

@@ -152,9 +152,9 @@ namespace Sync
                                     {
                                         SiteConfig site = new SiteConfig();
                                         site.Site = IEMSiteName;
-                                        // The new server site reuses the catalogue site object,
-                                        // renamed, so the catalogue object's name changes too.
-                                        site.siteObject = masterBFMESite.siteObject;
+                                        // The new server site gets a site object of its own, so
+                                        // the catalogue object keeps its name.
+                                        site.siteObject = new Site();
                                         site.siteObject.Name = IEMSiteName;
 
                                         Log.Add("BFME_" + masterBFMESite.Site + " : Corresponding IEM custom Site not found adding : " + IEMSiteName, Log.Stack(), startTime, false, 15);
@@ -301,9 +301,8 @@ namespace Sync
                 Log.Add(slaveIEMSite.Site + ": Adding Site on IEM", Log.Stack(), startTime, false, 15);
                 REST.BES_Namespace.Site siteToPost = new REST.BES_Namespace.Site();
                 siteToPost.Name = slaveIEMSite.siteObject.Name;
-                // SecurityElement.Escape turns &, <, >, " and ' into entities, so catalogue text
-                // cannot break the XML body.
-                siteToPost.Description = "\r\nSynched with bigfix.me site:" + SecurityElement.Escape(masterBFMESite.Site) + " : \r\n\t " + SecurityElement.Escape(masterBFMESite.siteObject.Description) + "\r\n\r\n";
+                // The serializer escapes the catalogue text in the XML body.
+                siteToPost.Description = "\r\nSynched with bigfix.me site:" + masterBFMESite.Site + " : \r\n\t " + masterBFMESite.siteObject.Description + "\r\n\r\n";
                 siteToPost.Domain = masterBFMESite.siteObject.Domain;
                 siteToPost.ToXML();
 
@@ -416,8 +415,8 @@ namespace Sync
         /// Downloads the catalogue, or falls back to the cached copy, and reads its site list.
         /// Sites with neither BES nor BESAPI content are skipped. With fullRetrieving set, each
         /// site's contents are loaded too, and the stored site list is rebuilt (existing entries
-        /// kept, new ones added) and saved. Without it, the returned list is empty because sites
-        /// are only added in that branch. Returns null on any exception.
+        /// kept, new ones added) and saved. Without it, the sites are returned without their
+        /// contents. Returns null on any exception.
         /// </summary>
         public List<SiteConfig> retrieveBFMESites(List<GuidTableObject> guidsTable, bool fullRetrieving)
         {
@@ -536,8 +535,8 @@ namespace Sync
                                     }
                                     newStoredBfmeSites.Add(site);
                                 }
-                                bfmeSites.Add(site);
                             }
+                            bfmeSites.Add(site);
                         }
                     }
                 }
@@ -659,7 +658,7 @@ namespace Sync
                 }
                 else
                 {
-                    Log.Add("null response received: " + r.ErrorMessage, Log.Stack(), startTime, true, 15);
+                    Log.Add("null response received", Log.Stack(), startTime, true, 15);
                 }
                 if (File.Exists(xmlBFMEFile))
                 {
@@ -668,7 +667,7 @@ namespace Sync
                 }
                 else
                 {
-                    throw new System.Exception("Cannot retrieve bigfix.me content Error: " + r.ErrorMessage);
+                    throw new System.Exception("Cannot retrieve bigfix.me content Error: " + (r != null ? r.ErrorMessage : "null response received"));
                 }
 
 
@@ -1068,11 +1067,12 @@ namespace Sync
 
                         }
                         contentToStoreAfterSynch.AddRange(contentToManage);
-                        if (masterBFMESite.isPrivate)
+                        if (!offlineSynch && masterBFMESite.isPrivate)
                         {
-                            // Only on private sites is every plugin-tagged server item that no
-                            // catalogue item matched deleted. Site files are excluded because the
-                            // dashboard logic above owns them.
+                            // Only on private sites, and online, is every plugin-tagged server
+                            // item that no catalogue item matched deleted. Offline runs never
+                            // delete, because the cached catalogue may be stale. Site files are
+                            // excluded because the dashboard logic above owns them.
                             deleteOldContent(slaveIEMSite.Contents.Where(x => x.Type != "SiteFile").ToList<ContentConfig>(), filledForDeletionContentToStoreAfterSynch);
                         }
                     }
@@ -2644,6 +2644,7 @@ namespace Sync
                                     foreach (object item in (object[])retult.Items)
                                     {
                                         ContentConfig BFMEContentRetreived = CreateBESContent(BFMEsiteName, item);
+                                        if (BFMEContentRetreived.Type == null) continue;
 
                                         ContentConfig storedBFMEContent = getStoredBFMEContent(storedBFMESiteContentList, siteName, BFMEContentRetreived);
                                         //Update stored info for processing
@@ -2849,8 +2850,8 @@ namespace Sync
         /// <summary>
         /// Maps one deserialised BES item to a content record. The switch is on the runtime type
         /// name. FixletWithActions is treated as "Fixlet", so it is synced through the fixlet
-        /// endpoint. Any other type falls through and returns a record with no Type. The local BES
-        /// object is built but not returned.
+        /// endpoint. Any other type falls through and returns a record with no Type, which the
+        /// caller skips. The local BES object is built but not returned.
         /// </summary>
         private ContentConfig CreateBESContent(string BFMEsiteName, object item)
         {

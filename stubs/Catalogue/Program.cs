@@ -7,8 +7,8 @@
 //
 // The folder holds one sub-folder per site:
 //   site.conf                 lines "description=<text>" and "private=true|false"
-//   *.bes                     BES documents; their Fixlet, Task and Analysis elements are served as
-//                             they are (with their bigfixme-* MIME fields)
+//   *.bes                     BES documents; their elements (Fixlet, Task, Analysis and the like)
+//                             are served as they are (with their bigfixme-* MIME fields)
 //   dashboards/<id>/          one dashboard, named for its numeric id: dashboard.conf with
 //                             "title=<title>" and, for a new version, "replaces=<id>,<id>", beside
 //                             its files; a folder that holds a .zip archive is served as that archive
@@ -57,7 +57,7 @@ app.MapGet("/sitesDownload", (HttpRequest r) =>
         var conf = Conf(Path.Combine(dir, "site.conf"));
         var bes = new XElement("BES");
         foreach (var file in Directory.GetFiles(dir, "*.bes").OrderBy(f => f))
-            bes.Add(XElement.Load(file).Elements().Where(e => e.Name == "Fixlet" || e.Name == "Task" || e.Name == "Analysis"));
+            bes.Add(XElement.Load(file).Elements());
         var besapi = new XElement("BESAPI");
         var dashboards = Path.Combine(dir, "dashboards");
         if (Directory.Exists(dashboards))

@@ -18,10 +18,12 @@ namespace FileManagement
             // file from an empty one.
             if (System.IO.File.Exists(fullPathtoFile))
             {
-                StreamReader objReader = new StreamReader(fullPathtoFile);
-                string sLine = objReader.ReadToEnd();
-                objReader.Close();
-                return sLine;
+                using (StreamReader objReader = new StreamReader(fullPathtoFile))
+                {
+                    string sLine = objReader.ReadToEnd();
+                    objReader.Close();
+                    return sLine;
+                }
             }
             else
             {
