@@ -28,6 +28,7 @@ namespace Tests
         public void SiteIsCreatedLoadedByNameAndUpdated()
         {
             Assert.Equal("made by a test", site.Description);
+            Assert.NotEqual(0, site.Version);
 
             site.Description = "changed";
             site.Save(credentials);
@@ -58,7 +59,9 @@ namespace Tests
         {
             var task = new Task { Title = "T", Items = new object[] { new RelevanceString("false") }, siteResource = siteResource };
             var saved = task.Save(credentials);
-            Assert.Equal("T", new Task(saved.Resource, credentials).Title);
+            var read = new Task(saved.Resource, credentials);
+            Assert.Equal("T", read.Title);
+            Assert.True(read.AutoActivateSpecified);
 
             task.SetResource(saved.Resource);
             task.Title = "T2";
@@ -79,6 +82,8 @@ namespace Tests
             var saved = analysis.Save(credentials);
             var read = new Analysis(saved.Resource, credentials);
             Assert.Equal("A", read.Title);
+            Assert.Equal("OS", Assert.Single(read.Property).Name);
+            Assert.True(read.AutoActivateSpecified);
 
             analysis.SetResource(saved.Resource);
             analysis.Title = "A2";

@@ -58,6 +58,20 @@ namespace Tests
         }
 
         [Fact]
+        public void StreamThatFailsToReadIsAnErrorNotAThrow()
+        {
+            var result = new RESTResult(new FailingStream());
+
+            Assert.True(result.isError);
+            Assert.Contains("byteArray Conversion", result.ErrorMessage);
+        }
+
+        class FailingStream : System.IO.MemoryStream
+        {
+            public override int Read(byte[] buffer, int offset, int count) { throw new System.IO.IOException("connection reset"); }
+        }
+
+        [Fact]
         public void ReplyThatIsNotADocumentIsAnErrorNamingTheConversion()
         {
             var reply = "<BESAPI xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"BESAPI.xsd\"><Unknown/>";

@@ -34,7 +34,8 @@ namespace REST
             // well.
             try { this.result = Encoding.UTF8.GetString(byteArray); } catch (Exception ex) { this.isError = true; if (ErrorMessage == null) { ErrorMessage = "------------" + Environment.NewLine + "result String Conversion" + Environment.NewLine + ex.Message; } else { ErrorMessage += Environment.NewLine + "------------" + Environment.NewLine + "result String Conversion" + Environment.NewLine + ex.Message; } if (ex.InnerException != null) { for (Exception inx = ex.InnerException; inx != null; inx = inx.InnerException) { ErrorMessage += Environment.NewLine + inx.Message; } } }
             // Only XML-looking text is checked for a schema. result is still null when both
-            // earlier steps failed, and this line then throws out of the constructor.
+            // earlier steps failed, and the error object is then complete.
+            if (this.result == null) { return; }
             if (this.result.ToLower().Trim().StartsWith("<bes") || this.result.ToLower().Trim().StartsWith("<?xml"))
             {
                 // The schema location attribute decides the type; its text must match exactly,

@@ -139,6 +139,7 @@ app.MapPost("/api/sites", async (HttpRequest r) =>
     {
         if (state.Sites.ContainsKey(name)) return Error(400, "A site named " + name + " already exists.");
         site.Name = "CustomSite";
+        site.SetAttributeValue("LastModified", DateTime.UtcNow.ToString("r"));
         state.Sites[name] = site;
         return Doc("BESAPI", new[] { SiteEntry(r, name) });
     }
@@ -159,6 +160,7 @@ app.MapPut("/api/site/custom/{site}", async (HttpRequest r, string site) =>
         if (!state.Sites.ContainsKey(site)) return Error(404, "Site not found: " + site);
         body.Name = "CustomSite";
         body.SetElementValue("Name", site);
+        body.SetAttributeValue("LastModified", DateTime.UtcNow.ToString("r"));
         state.Sites[site] = body;
         return Doc("BESAPI", new[] { SiteEntry(r, site) });
     }

@@ -72,13 +72,13 @@ namespace REST.BESAPI_Namespace
             if (objAsPart == null)
                 return false;
             else
-                return ((this.permissionField == objAsPart.Permission) && (this.itemField == objAsPart.Item));
+                return ((this.permissionField == objAsPart.Permission) && object.Equals(this.itemField, objAsPart.Item));
         }
         public bool Equals(BESAPISitePermission item)
 		{
 			if (item == null)
 				return false;
-			return ((this.permissionField == item.Permission) && (this.itemField == item.Item));
+			return ((this.permissionField == item.Permission) && object.Equals(this.itemField, item.Item));
 		}
 	}
 

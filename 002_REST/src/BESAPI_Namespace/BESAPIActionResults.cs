@@ -90,8 +90,8 @@ namespace REST.BESAPI_Namespace
             else
             {
                 bool comparison = this.statusField == item.Status &&
-                Enumerable.SequenceEqual(this.computerField, item.Computer) &&
-                Enumerable.SequenceEqual(this.memberActionResultField, item.MemberActionResult);
+                (this.computerField == null ? item.Computer == null : item.Computer != null && Enumerable.SequenceEqual(this.computerField, item.Computer)) &&
+                (this.memberActionResultField == null ? item.MemberActionResult == null : item.MemberActionResult != null && Enumerable.SequenceEqual(this.memberActionResultField, item.MemberActionResult));
                 return comparison;
             }
         }
@@ -104,8 +104,8 @@ namespace REST.BESAPI_Namespace
             else
             {
                 bool comparison = this.statusField == item.Status &&
-                Enumerable.SequenceEqual(this.computerField, item.Computer) &&
-                Enumerable.SequenceEqual(this.memberActionResultField, item.MemberActionResult);
+                (this.computerField == null ? item.Computer == null : item.Computer != null && Enumerable.SequenceEqual(this.computerField, item.Computer)) &&
+                (this.memberActionResultField == null ? item.MemberActionResult == null : item.MemberActionResult != null && Enumerable.SequenceEqual(this.memberActionResultField, item.MemberActionResult));
                 return comparison;
             }
         }
@@ -170,7 +170,7 @@ namespace REST.BESAPI_Namespace
             }
             else
             {
-                bool comparison = Enumerable.SequenceEqual(this.computerField, item.Computer);
+                bool comparison = (this.computerField == null ? item.Computer == null : item.Computer != null && Enumerable.SequenceEqual(this.computerField, item.Computer));
                 return comparison;
             }
         }
@@ -182,7 +182,7 @@ namespace REST.BESAPI_Namespace
             }
             else
             {
-                bool comparison = Enumerable.SequenceEqual(this.computerField, item.Computer);
+                bool comparison = (this.computerField == null ? item.Computer == null : item.Computer != null && Enumerable.SequenceEqual(this.computerField, item.Computer));
                 return comparison;
             }
         }

@@ -170,7 +170,7 @@ namespace REST.BESAPI_Namespace
                 (gatherIntervalFieldSpecified == p.GatherIntervalSpecified) &&
                 (controllerField == p.Controller) &&
                 (controllerFieldSpecified == p.ControllerSpecified) &&
-                (itemField == p.Item) &&
+                object.Equals(itemField, p.Item) &&
                 (actionLockExemptionURLField == null ? p.ActionLockExemptionURL == null : actionLockExemptionURLField.Equals(p.ActionLockExemptionURL)) &&
                 (requireFIPSCompliantCryptoField == p.RequireFIPSCompliantCrypto) &&
                 (requireFIPSCompliantCryptoFieldSpecified == p.RequireFIPSCompliantCryptoSpecified);
@@ -190,7 +190,7 @@ namespace REST.BESAPI_Namespace
                 (gatherIntervalFieldSpecified == item.GatherIntervalSpecified) &&
                 (controllerField == item.Controller) &&
                 (controllerFieldSpecified == item.ControllerSpecified) &&
-                (itemField == item.Item) &&
+                object.Equals(itemField, item.Item) &&
                 (actionLockExemptionURLField == null ? item.ActionLockExemptionURL == null : actionLockExemptionURLField.Equals(item.ActionLockExemptionURL)) &&
                 (requireFIPSCompliantCryptoField == item.RequireFIPSCompliantCrypto) &&
                 (requireFIPSCompliantCryptoFieldSpecified == item.RequireFIPSCompliantCryptoSpecified);

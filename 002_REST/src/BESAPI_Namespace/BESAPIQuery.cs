@@ -77,7 +77,7 @@ namespace REST.BESAPI_Namespace
             }
 
             // Return true if the fields match:
-            return (resultField.SequenceEqual(p.Result)) && (itemField == p.Item);
+            return (resultField == null ? p.Result == null : p.Result != null && resultField.SequenceEqual(p.Result)) && object.Equals(itemField, p.Item);
         }
 
         public bool Equals(BESAPIQuery item)
@@ -89,7 +89,7 @@ namespace REST.BESAPI_Namespace
             }
 
             // Return true if the fields match:
-            return (resultField.SequenceEqual(item.Result)) && (itemField == item.Item);
+            return (resultField == null ? item.Result == null : item.Result != null && resultField.SequenceEqual(item.Result)) && object.Equals(itemField, item.Item);
         }
     }
 }

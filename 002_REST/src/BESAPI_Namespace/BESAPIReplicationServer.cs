@@ -124,7 +124,7 @@ namespace REST.BESAPI_Namespace
                 (uRLField == p.URL) &&
                 (dNSField == p.DNS) &&
                 (replicationIntervalSecondsField == p.ReplicationIntervalSeconds) &&
-                (replicationLinkField == p.ReplicationLink);
+                (replicationLinkField == null ? p.ReplicationLink == null : p.ReplicationLink != null && System.Linq.Enumerable.SequenceEqual(replicationLinkField, p.ReplicationLink));
         }
 
         public bool Equals(BESAPIReplicationServer item)
@@ -140,7 +140,7 @@ namespace REST.BESAPI_Namespace
                 (uRLField == item.URL) &&
                 (dNSField == item.DNS) &&
                 (replicationIntervalSecondsField == item.ReplicationIntervalSeconds) &&
-                (replicationLinkField == item.ReplicationLink);
+                (replicationLinkField == null ? item.ReplicationLink == null : item.ReplicationLink != null && System.Linq.Enumerable.SequenceEqual(replicationLinkField, item.ReplicationLink));
         }
     }
 }

@@ -114,7 +114,7 @@ namespace REST.BESAPI_Namespace
 
             // Return true if the fields match:
             return (nameField == p.Name) &&
-                (permissionField.SequenceEqual(p.Permission)) &&
+                (permissionField == null ? p.Permission == null : p.Permission != null && permissionField.SequenceEqual(p.Permission)) &&
                 (lastModifiedField == p.LastModified);
         }
 
@@ -128,7 +128,7 @@ namespace REST.BESAPI_Namespace
 
             // Return true if the fields match:
             return (nameField == item.Name) &&
-                (permissionField.SequenceEqual(item.Permission)) &&
+                (permissionField == null ? item.Permission == null : item.Permission != null && permissionField.SequenceEqual(item.Permission)) &&
                 (lastModifiedField == item.LastModified);
         }
     }

@@ -96,7 +96,7 @@ namespace REST.BESAPI_Namespace
             else
             {
                 bool comparison = this.statusField == item.Status &&
-                this.stateField == item.State &&
+                object.Equals(this.stateField, item.State) &&
                 this.applyCountField == item.ApplyCount &&
                 this.retryCountField == item.RetryCount &&
                 this.lineNumberField == item.LineNumber;
@@ -112,7 +112,7 @@ namespace REST.BESAPI_Namespace
             else
             {
                 bool comparison = this.statusField == item.Status &&
-                this.stateField == item.State &&
+                object.Equals(this.stateField, item.State) &&
                 this.applyCountField == item.ApplyCount &&
                 this.retryCountField == item.RetryCount &&
                 this.lineNumberField == item.LineNumber;

@@ -92,8 +92,8 @@ namespace REST.BESAPI_Namespace
             if (item == null)
                 return false;
             
-            return (System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items) && 
-                System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName));
+            return ((this.itemsField == null ? item.Items == null : item.Items != null && System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items)) && 
+                (this.itemsElementNameField == null ? item.ItemsElementName == null : item.ItemsElementName != null && System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName)));
         }
         
         public bool Equals(BESAPI item)
@@ -101,8 +101,8 @@ namespace REST.BESAPI_Namespace
             if (item == null)
                 return false;
             
-            return (System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items) && 
-                System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName));
+            return ((this.itemsField == null ? item.Items == null : item.Items != null && System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items)) && 
+                (this.itemsElementNameField == null ? item.ItemsElementName == null : item.ItemsElementName != null && System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName)));
         }
         
         #endregion
@@ -859,18 +859,11 @@ namespace REST.BESAPI_Namespace
             if (item == null)
                 return false;
 
-            bool sequenceEqual = true;
-            if ((this.lDAPGroupsField != null) && (item.LDAPGroups != null))
-            {
-                sequenceEqual = System.Linq.Enumerable.SequenceEqual(this.lDAPGroupsField, item.LDAPGroups);
-            }
+            bool sequenceEqual = (this.lDAPGroupsField == null ? item.LDAPGroups == null : item.LDAPGroups != null && System.Linq.Enumerable.SequenceEqual(this.lDAPGroupsField, item.LDAPGroups));
 
             if (sequenceEqual)
             {
-                if ((this.sitesField != null) && (item.sitesField != null))
-                {
-                    sequenceEqual = System.Linq.Enumerable.SequenceEqual(this.sitesField, item.sitesField);
-                }
+                sequenceEqual = (this.sitesField == null ? item.sitesField == null : item.sitesField != null && System.Linq.Enumerable.SequenceEqual(this.sitesField, item.sitesField));
             }
             
             bool ret = ((this.nameField == item.Name) &&
@@ -883,7 +876,7 @@ namespace REST.BESAPI_Namespace
                 (this.showOtherActionsFieldSpecified == item.ShowOtherActionsSpecified) &&
                 (this.unmanagedAssetPrivilegeField == item.UnmanagedAssetPrivilege) &&
                 (this.unmanagedAssetPrivilegeFieldSpecified == item.UnmanagedAssetPrivilegeSpecified) &&
-                (this.operatorsField == item.Operators) &&
+                object.Equals(this.operatorsField, item.Operators) &&
                 (sequenceEqual));
             
             return ret;
@@ -904,9 +897,9 @@ namespace REST.BESAPI_Namespace
                    (this.showOtherActionsFieldSpecified == item.ShowOtherActionsSpecified) &&
                    (this.unmanagedAssetPrivilegeField == item.UnmanagedAssetPrivilege) &&
                    (this.unmanagedAssetPrivilegeFieldSpecified == item.UnmanagedAssetPrivilegeSpecified) &&
-                   (this.operatorsField == item.Operators) && 
-                   (System.Linq.Enumerable.SequenceEqual(this.lDAPGroupsField, item.LDAPGroups)) &&
-                   (System.Linq.Enumerable.SequenceEqual(this.sitesField, item.sitesField)));
+                   object.Equals(this.operatorsField, item.Operators) && 
+                   (this.lDAPGroupsField == null ? item.LDAPGroups == null : item.LDAPGroups != null && System.Linq.Enumerable.SequenceEqual(this.lDAPGroupsField, item.LDAPGroups)) &&
+                   (this.sitesField == null ? item.sitesField == null : item.sitesField != null && System.Linq.Enumerable.SequenceEqual(this.sitesField, item.sitesField)));
         }
         
         #endregion
@@ -984,8 +977,8 @@ namespace REST.BESAPI_Namespace
             if (item == null)
                 return false;
 
-            return (System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items) && 
-                System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName));
+            return ((this.itemsField == null ? item.Items == null : item.Items != null && System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items)) && 
+                (this.itemsElementNameField == null ? item.ItemsElementName == null : item.ItemsElementName != null && System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName)));
         }
         
         public bool Equals(RoleOperators item)
@@ -993,8 +986,8 @@ namespace REST.BESAPI_Namespace
             if (item == null)
                 return false;
             
-            return (System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items) && 
-                System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName));
+            return ((this.itemsField == null ? item.Items == null : item.Items != null && System.Linq.Enumerable.SequenceEqual(this.itemsField, item.Items)) && 
+                (this.itemsElementNameField == null ? item.ItemsElementName == null : item.ItemsElementName != null && System.Linq.Enumerable.SequenceEqual(this.itemsElementNameField, item.ItemsElementName)));
         }
         
         #endregion
@@ -1023,6 +1016,7 @@ namespace REST.BESAPI_Namespace
         {
             Name = item.Name;
             DN = item.DN;
+            ServerID = item.ServerID;
         }
         
         /// <remarks/>

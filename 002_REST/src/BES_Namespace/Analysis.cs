@@ -115,7 +115,7 @@ namespace REST.BES_Namespace
 
 			if (!result.isError)
 			{
-				this.Merge((Fixlet)result.bes.Items[0]);
+				this.Merge((Analysis)result.bes.Items[0]);
 			}
 			else
 			{

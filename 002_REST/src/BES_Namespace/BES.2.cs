@@ -51,7 +51,7 @@ namespace REST.BES_Namespace {
                     DateTime tempDateTime = DateTime.Now;
                     if (DateTime.TryParse(lastModifiedField, out tempDateTime))
                     {
-                        string stringVersion = tempDateTime.ToString("yyyyMMddhhmm");
+                        string stringVersion = tempDateTime.ToString("yyyyMMddHHmm");
                         double doubleVersion = Double.Parse(stringVersion);
                         return doubleVersion;
                     }
@@ -435,6 +435,7 @@ namespace REST.BES_Namespace {
             this.subscriptionField = site.Subscription;
             this.subscriptionFieldSpecified = site.subscriptionFieldSpecified;
             this.siteRelevanceField = site.SiteRelevance;
+            this.lastModifiedField = site.LastModified;
         }
 
         public Site()
@@ -936,7 +937,7 @@ namespace REST.BES_Namespace {
                     DateTime tempDateTime = DateTime.Now;
                     if (DateTime.TryParse(lastModifiedField, out tempDateTime))
                     {
-                        string stringVersion = tempDateTime.ToString("yyyyMMddhhmm");
+                        string stringVersion = tempDateTime.ToString("yyyyMMddHHmm");
                         double doubleVersion = Double.Parse(stringVersion);
                         return doubleVersion;
                     }

@@ -120,7 +120,7 @@ namespace REST.BES_Namespace
 
 			if (!result.isError)
 			{
-				this.Merge((Fixlet)result.bes.Items[0]);
+				this.Merge((Task)result.bes.Items[0]);
 			}
 			else
 			{
