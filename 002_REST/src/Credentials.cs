@@ -32,7 +32,7 @@ namespace REST
                         newUrl = string.Format("https://{0}:{1}{2}", dummy.DnsSafeHost, dummy.Port.ToString(), dummy.AbsolutePath);
 
                     if (newUrl.EndsWith("/api"))
-                        newUrl = newUrl.Replace("/api", "");
+                        newUrl = newUrl.Substring(0, newUrl.Length - "/api".Length);
 
                     //trim last "/"
                     if (newUrl.EndsWith("/"))

@@ -65,7 +65,6 @@ namespace REST
                     dashboardVariableValue["value"] = js.Serialize(value);
                     dashboardVariableValue["serializedValue"] = js.Serialize(dashboardVariableValue["value"]);
                     dashboardData.Value = js.Serialize(dashboardVariableValue);
-                    DashboardVariables.Add(dashboardData);
 
                     var postObject = new BESAPI_Namespace.BESAPI();
                     postObject.Items = new[] { dashboardData };
@@ -74,6 +73,7 @@ namespace REST
                     REST.RESTResult returnResult = REST.RESTAPI.postREST("/api/dashboardvariables/SyncBFME.ojo", credentials, postObject);
                     if (returnResult.isError)
                         throw new Exception(returnResult.ErrorMessage);
+                    DashboardVariables.Add(dashboardData);
                 }
             }
             catch (Exception ex)

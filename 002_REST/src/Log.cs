@@ -45,63 +45,63 @@ namespace REST
             string cleanup = null;
             // cleanup logs
             string filePath = AppDomain.CurrentDomain.BaseDirectory + "\\" + startTime.ToString("yyyyMMddHHmm") + ".xml";
-            if (File.Exists(filePath))
+            lock (Locker)
             {
-                _doc.Load(filePath);
-            }
-            else
-            {
-                XmlElement entries = _doc.CreateElement("entries");
-                _doc.AppendChild(entries);
-
-                try
+                if (File.Exists(filePath))
                 {
-                    var files = Directory.GetFiles(Path.GetDirectoryName(filePath), "*.xml").OrderBy(@file => @file).ToList();
-                    files = files.Take(files.ToList().Count - (keepLogs - 1)).ToList();
+                    _doc.Load(filePath);
+                }
+                else
+                {
+                    XmlElement entries = _doc.CreateElement("entries");
+                    _doc.AppendChild(entries);
 
-                    if(files.Count > 0)
+                    try
                     {
-                        Console.WriteLine("Cleaning up the following log files:");
-                        cleanup = "Cleaning up the following log files:";
-                        bool cleaned = false;
-                        foreach (var file in files)
+                        var files = Directory.GetFiles(Path.GetDirectoryName(filePath), "*.xml").OrderBy(@file => @file).ToList();
+                        files = files.Take(files.ToList().Count - (keepLogs - 1)).ToList();
+
+                        if(files.Count > 0)
                         {
-                            if(!String.IsNullOrEmpty(file))
+                            Console.WriteLine("Cleaning up the following log files:");
+                            cleanup = "Cleaning up the following log files:";
+                            bool cleaned = false;
+                            foreach (var file in files)
                             {
-                                Match match = Regex.Match(Path.GetFileName(file), @"[0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9].xml");
-                                if (match.Success)
+                                if(!String.IsNullOrEmpty(file))
                                 {
-                                    Console.WriteLine(file.Replace(AppDomain.CurrentDomain.BaseDirectory, ""));
-                                    cleanup = cleanup + Environment.NewLine + "\t" + file;
-                                    try
+                                    Match match = Regex.Match(Path.GetFileName(file), @"[0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9].xml");
+                                    if (match.Success)
                                     {
-                                        cleaned = true;
-                                        System.IO.File.Delete(file);
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        Console.WriteLine("Cleanup Failed:  " + ex.Message);
-                                        cleanup = cleanup + Environment.NewLine + "\tCleanup Failed:  " + ex.Message;
+                                        Console.WriteLine(file.Replace(AppDomain.CurrentDomain.BaseDirectory, ""));
+                                        cleanup = cleanup + Environment.NewLine + "\t" + file;
+                                        try
+                                        {
+                                            cleaned = true;
+                                            System.IO.File.Delete(file);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            Console.WriteLine("Cleanup Failed:  " + ex.Message);
+                                            cleanup = cleanup + Environment.NewLine + "\tCleanup Failed:  " + ex.Message;
+                                        }
                                     }
                                 }
                             }
+                            if (cleaned == false)
+                            {
+                                Console.WriteLine("No logs match required criteria, nothing to clean up.");
+                                cleanup = cleanup + Environment.NewLine + "\tNo logs match required criteria, nothing to clean up.";
+                            }
                         }
-                        if (cleaned == false)
-                        {
-                            Console.WriteLine("No logs match required criteria, nothing to clean up.");
-                            cleanup = cleanup + Environment.NewLine + "\tNo logs match required criteria, nothing to clean up.";
-                        }
-                    }
                     
+                    }
+                    catch (Exception ex)
+                    {
+                        cleanup = "Files Cleanup Exception:  " + ex.Message;
+                    }
                 }
-                catch (Exception ex)
-                {
-                    cleanup = "Files Cleanup Exception:  " + ex.Message;
-                }
-            }
 
-            lock (Locker)
-            {
                 XmlElement entry = (XmlElement)_doc.DocumentElement.AppendChild(_doc.CreateElement("entry"));
                 string txt = "";
                 // output cleanup result and log this run has started...but not really.  startTime has to exist
@@ -113,7 +113,7 @@ namespace REST
                     entry.AppendChild(_doc.CreateElement("timestamp")).InnerText = DateTime.Now.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss tt");
                     entry.AppendChild(_doc.CreateElement("errorstate")).InnerText = "False";
                     txt = cleanup.Trim();
-                    if (txt.Contains("<") || txt.Contains(">"))
+                    if (txt.Contains("<") || txt.Contains(">") || txt.Contains("&"))
                         txt = "<![CDATA[" + txt + "]]>";
                     entry.AppendChild(_doc.CreateElement("message")).InnerXml = txt;
                     // new entry

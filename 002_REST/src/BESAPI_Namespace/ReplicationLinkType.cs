@@ -49,6 +49,10 @@ namespace REST.BESAPI_Namespace
                 return comparison;
             }
         }
+        public override int GetHashCode()
+        {
+            return (this.sourceServerIDField + "|" + this.destinationServerIDField).GetHashCode();
+        }
         public bool Equals(ReplicationLinkType item)
         {
             if (item == null)

@@ -143,7 +143,7 @@ namespace REST.BES_Namespace
                     (this.Relevance == item.Relevance));
         }
         
-        public bool Equals(SiteSearchComponentPropertyReference item)
+        public bool Equals(SiteSearchComponentRelevance item)
         {
             if (item == null)
                 return false;
