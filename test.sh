@@ -7,7 +7,7 @@ export MONO_IOMAP=all
 dotnet build stubs/IemServer/IemServer.csproj -nologo -v:q -clp:NoSummary
 dotnet build stubs/Catalogue/Catalogue.csproj -nologo -v:q -clp:NoSummary
 stubs/trust-cert.sh
-dotnet build 002_REST/example/Example.csproj -nologo -v:q -clp:NoSummary
+dotnet build REST/example/Example.csproj -nologo -v:q -clp:NoSummary
 dotnet build Tests/Tests.csproj -nologo -v:q -clp:NoSummary
 
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)

@@ -1,6 +1,6 @@
 // Stand-in for the management server's REST API (IEM in the code). The real server commands other
 // machines and is not rebuilt here: this plain replacement serves, over HTTPS on a loopback port,
-// the REST endpoints that 001_Sync and 002_REST call, keeps dashboard variables, custom sites,
+// the REST endpoints that Sync and REST call, keeps dashboard variables, custom sites,
 // fixlets, tasks, analyses and site files in memory for the life of the process, and asks for
 // Basic credentials. Replies are BES or BESAPI documents carrying xsi:noNamespaceSchemaLocation.
 //
