@@ -88,7 +88,7 @@ namespace Sync
                 {
                     Log.Add("\t\tIEM site adding Successful!", Log.Stack(), startTime, false, 15);
                     BESAPI_Namespace.BESAPICustomSite site1 = (BESAPI_Namespace.BESAPICustomSite)
-                        ((object[])result.besapi.Items)[0];
+                        result.besapi.Items[0];
                     status = "Successful";
                 }
                 else
@@ -114,8 +114,7 @@ namespace Sync
             if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master/files"; }
             else { urlToPost = masterCreds.Url + "/api/site/custom/" + InstallSiteName + "/files"; }
 
-            RESTResult result = null;
-            result = RESTAPI.postREST(urlToPost, masterCreds, fileName);
+            RESTResult result = RESTAPI.postREST(urlToPost, masterCreds, fileName);
             if (!result.isError)
             {
                 if (debugLevel >= 2)
@@ -140,8 +139,7 @@ namespace Sync
             if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master/file/" + fileID; }
             else { urlToPost = masterCreds.Url + "/api/site/custom/" + InstallSiteName + "/file/" + fileID; }
 
-            RESTResult result = null;
-            result = RESTAPI.deleteREST(urlToPost, masterCreds);
+            RESTResult result = RESTAPI.deleteREST(urlToPost, masterCreds);
             if (!result.isError)
             {
                 if (debugLevel >= 2)
@@ -175,10 +173,9 @@ namespace Sync
                 RESTResult result = RESTAPI.getREST("/api/sites", masterCreds, true);
                 if (result.isError) { throw new Exception(result.ErrorMessage); }
 
-                if ((object[])result.besapi.Items != null)
+                if (result.besapi.Items != null)
                 {
-                    Objects.SiteConfig tempsite = new Objects.SiteConfig();
-                    foreach (object ssite in (object[])result.besapi.Items)
+                    foreach (object ssite in result.besapi.Items)
                     {
                         // Sites are filtered by the text of their type name. Only custom sites are
                         // cast and searched.
@@ -232,9 +229,9 @@ namespace Sync
 
             if (!result.isError)
             {
-                if ((object[])result.besapi.Items != null)
+                if (result.besapi.Items != null)
                 {
-                    foreach (object item in (object[])result.besapi.Items)
+                    foreach (object item in result.besapi.Items)
                     {
                         // Assumes every returned item is a BESAPIFixlet. Any other item type would
                         // throw InvalidCastException.
@@ -279,9 +276,9 @@ namespace Sync
 
             if (!result.isError)
             {
-                if ((object[])result.besapi.Items != null)
+                if (result.besapi.Items != null)
                 {
-                    foreach (object item in (object[])result.besapi.Items)
+                    foreach (object item in result.besapi.Items)
                     {
                         // The match is on the exact fixlet name, which is case sensitive. The
                         // method returns at the first hit.
@@ -433,7 +430,7 @@ namespace Sync
                     File.Copy(file, shortpathFile);
                     Log.Add("Putting Files from  Site: " + InstallSiteName, Log.Stack(), startTime, false, 15);
 
-                    RESTResult result = null; ;
+                    RESTResult result = null;
                     if (InstallSiteName == "ActionSite")
                     { result = RESTAPI.getREST("/api/site/master/files", masterCreds, true); }
                     else
@@ -441,9 +438,9 @@ namespace Sync
 
                     if (!result.isError)
                     {
-                        if ((object[])result.besapi.Items != null)
+                        if (result.besapi.Items != null)
                         {
-                            foreach (Object item in (object[])result.besapi.Items)
+                            foreach (Object item in result.besapi.Items)
                             {
                                 BESAPI_Namespace.BESAPISiteFile sitefile = (BESAPI_Namespace.BESAPISiteFile)item;
                                 // Site files are matched by the short name only.

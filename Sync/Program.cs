@@ -194,9 +194,8 @@ namespace Sync
                 Log.Add("WARNING:  This application is already running!" + Environment.NewLine + "Exiting Application", Log.Stack(), startTime, false, 15);
                 return;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ToString();
                 // Created already owned by this process, unless another instance created it
                 // first. Exiting releases it.
                 SingleInstanceMutex = new Mutex(true, AppMutex, out bool createdNew); // Only one instance of this app will run 
@@ -220,7 +219,7 @@ namespace Sync
                     throw new Exception(GetRESTResult.ErrorMessage);
                 }
 
-                foreach (var ns in (Array)GetRESTResult.besapi.Items)
+                foreach (var ns in GetRESTResult.besapi.Items)
                 {
                     DashboardData.DashboardVariables.Add((BESAPI_Namespace.BESAPIDashboardData)ns);
 

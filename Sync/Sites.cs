@@ -7,7 +7,6 @@ using System.IO.Compression;
 using System.Net;
 using System.Web;
 using Ionic.Zip;
-using S = System;
 using Sync.Objects;
 using REST.BESAPI_Namespace;
 using REST;
@@ -89,7 +88,7 @@ namespace Sync
                 {
                     JavaScriptSerializer ser = new JavaScriptSerializer();
                     Dictionary<string, string> deserializedData = ser.Deserialize<Dictionary<string, string>>(dashboard.Value);
-                    storedBfmeSites = ser.Deserialize<List<SiteConfig>>((string)deserializedData["value"]);
+                    storedBfmeSites = ser.Deserialize<List<SiteConfig>>(deserializedData["value"]);
                 }
 
                 Log.Add("\tRetreive IEM custom sites", Log.Stack(), startTime, false, 15);
@@ -99,9 +98,6 @@ namespace Sync
                     foreach (Sync.Objects.SiteConfig masterBFMESite in bfmeSites)
                     {
                         Log.Add("BFME_" + masterBFMESite.Site + " : ------ START  Synchronize ------", Log.Stack(), startTime, false, 15);
-                        // This host string is computed per site but not used further.
-                        string serverIEM_string = serverIEM.Url.ToLower().Replace("http://", "").Replace("/", "").Replace(":", "");
-
                         // Without stored state, no site is synced in this run and nothing is saved
                         // with a status.
                         if (storedBfmeSites != null)
@@ -133,7 +129,7 @@ namespace Sync
                                             REST.RESTResult r = REST.RESTAPI.getREST(slaveIEMSite.resourceURL, serverIEM.credentials);
                                             if (!r.isError)
                                             {
-                                                slaveIEMSite.siteObject = (Site)((object[])r.bes.Items)[0];
+                                                slaveIEMSite.siteObject = (Site)r.bes.Items[0];
                                                 masterBFMESite.Status = SyncSingleBFMESite(slaveIEMSite, masterBFMESite, serverIEM, true, guidsTable);
                                                 masterBFMESite.lastSync = DateTime.Now.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss tt");
                                             }
@@ -225,7 +221,7 @@ namespace Sync
             catch (Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add("Error:" + msg, Log.Stack(ex), startTime, true, 15);
 
@@ -318,7 +314,7 @@ namespace Sync
                 if (!r.isError)
                 {
                     Log.Add(slaveIEMSite.Site + ": IEM site added Successful!", Log.Stack(), startTime, false, 15);
-                    BESAPICustomSite site = (BESAPICustomSite)((object[])r.besapi.Items)[0];
+                    BESAPICustomSite site = (BESAPICustomSite)r.besapi.Items[0];
                     if (site != null)
                     {
                         slaveIEMSite = new Objects.SiteConfig();
@@ -367,8 +363,6 @@ namespace Sync
         private List<SiteConfig> retrieveIEMSites(REST.Credentials credentials)
         {
             string server = credentials.Url;
-            string user = credentials.Username;
-            string pass = credentials.Password;
 
             try
             {
@@ -378,9 +372,9 @@ namespace Sync
                 RESTResult r = REST.RESTAPI.getREST("/api/sites", credentials);
                 if (r.isError)
                     throw new System.Exception(r.ErrorMessage);
-                else if ((object[])r.besapi.Items != null)
+                else if (r.besapi.Items != null)
                 {
-                    foreach (object item in (object[])r.besapi.Items)
+                    foreach (object item in r.besapi.Items)
                     {
                         if (item.ToString().Contains("BESAPICustomSite"))
                         {
@@ -404,7 +398,7 @@ namespace Sync
             catch (System.Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add("Error:  " + msg, Log.Stack(ex), startTime, true, 15);
                 return null;
@@ -429,7 +423,7 @@ namespace Sync
                 {
                     JavaScriptSerializer ser = new JavaScriptSerializer();
                     Dictionary<string, string> deserializedData = ser.Deserialize<Dictionary<string, string>>(dashboard.Value);
-                    storedBfmeSites = ser.Deserialize<List<SiteConfig>>((string)deserializedData["value"]);
+                    storedBfmeSites = ser.Deserialize<List<SiteConfig>>(deserializedData["value"]);
                 }
 
                 // Get all  content from BFME and store it in temp xml file
@@ -557,7 +551,7 @@ namespace Sync
             catch (System.Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add("Error:  " + msg, Log.Stack(ex), startTime, true, 15);
                 return null;
@@ -634,7 +628,7 @@ namespace Sync
                     catch (Exception ex)
                     {
                         string msg = ex.Message;
-                        for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                        for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                             msg += Environment.NewLine + ex1.Message;
                         Log.Add("Exception parsing result for bigfix.me :  " + msg, Log.Stack(ex), startTime, true, 15);
                         if (r.result != null)
@@ -715,7 +709,7 @@ namespace Sync
             catch (System.Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add("Error:  " + msg, Log.Stack(ex), startTime, true, 15);
             }
@@ -788,7 +782,7 @@ namespace Sync
                     {
                         JavaScriptSerializer ser = new JavaScriptSerializer();
                         Dictionary<string, string> deserializedData = ser.Deserialize<Dictionary<string, string>>(dashboardNew.Value);
-                        filesStoredForIEMSite = ser.Deserialize<List<ContentConfig>>((string)deserializedData["value"]);
+                        filesStoredForIEMSite = ser.Deserialize<List<ContentConfig>>(deserializedData["value"]);
                     }
                     if (filesStoredForIEMSite == null)
                     {
@@ -911,7 +905,7 @@ namespace Sync
                         catch (System.Exception ex)
                         {
                             string msg = ex.Message;
-                            for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                            for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                                 msg += Environment.NewLine + ex1.Message;
                             Log.Add(slaveIEMSite.siteObject.Name + ": Error :" + msg, Log.Stack(ex), startTime, true, 15);
                         }
@@ -949,7 +943,7 @@ namespace Sync
                                     catch (System.Exception ex)
                                     {
                                         string msg = ex.Message;
-                                        for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                                        for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                                             msg += Environment.NewLine + ex1.Message;
                                         Log.Add(slaveIEMSite.siteObject.Name + ": Error cleaning _Dashboard_Files :" + msg, Log.Stack(ex), startTime, true, 15);
                                     }
@@ -1110,7 +1104,7 @@ namespace Sync
                 catch (System.Exception ex)
                 {
                     string msg = ex.Message;
-                    for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                    for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                         msg += Environment.NewLine + ex1.Message;
                     Log.Add(slaveIEMSite.siteObject.Name + ": Error in saving _Content:" + msg, Log.Stack(ex), startTime, true, 15);
 
@@ -1145,7 +1139,7 @@ namespace Sync
             catch (System.Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add(slaveIEMSite.siteObject.Name + ": Error:" + msg, Log.Stack(ex), startTime, true, 15);
                 returnMsg = "ERROR:  Site Content Sync Errors; ";
@@ -1383,7 +1377,6 @@ namespace Sync
         /// </summary>
         private bool BFMEDashboardsCanBeSynched(List<ContentConfig> filesOnIEMSite, List<ContentConfig> DashboardList, List<ContentConfig> storedFilesContent)
         {
-            List<string> files = new List<string>();
             if (filesOnIEMSite != null && filesOnIEMSite.Count > 0)
             {
 
@@ -1440,7 +1433,6 @@ namespace Sync
         /// </summary>
         private bool notFilesConflictsOnSite(List<ContentConfig> filesOnIEMSite, ContentConfig dashboardToSynch, List<ContentConfig> storedFilesContent)
         {
-            List<string> files = new List<string>();
             if (filesOnIEMSite != null && filesOnIEMSite.Count > 0)
             {
 
@@ -1562,13 +1554,13 @@ namespace Sync
                     {
 
 
-                        if (r.besapi != null && (object[])r.besapi.Items != null)
+                        if (r.besapi != null && r.besapi.Items != null)
                         {
                             if (debugLevel >= 2)
                             {
                                 Log.Add("\t\t" + action + " Successful!", Log.Stack(), startTime, false, 15);
                             }
-                            foreach (BESAPIFixlet BESAPIFixlet in (object[])r.besapi.Items)
+                            foreach (BESAPIFixlet BESAPIFixlet in r.besapi.Items)
                             {
                                 if (BESAPIFixlet.Name.Equals(masterBFMEContent.Name))
                                 {
@@ -1648,14 +1640,14 @@ namespace Sync
 
                     if (!r.isError)
                     {
-                        if (r.besapi != null && (object[])r.besapi.Items != null)
+                        if (r.besapi != null && r.besapi.Items != null)
                         {
                             if (debugLevel >= 2)
                             {
                                 Log.Add("\t\t" + action + " Successful!", Log.Stack(), startTime, false, 15);
                             }
 
-                            foreach (BESAPITask BESAPITask in (object[])r.besapi.Items)
+                            foreach (BESAPITask BESAPITask in r.besapi.Items)
                             {
                                 if (BESAPITask.Name.Equals(masterBFMEContent.Name))
                                 {
@@ -1742,13 +1734,13 @@ namespace Sync
 
                     if (!r.isError)
                     {
-                        if (r.besapi != null && (object[])r.besapi.Items != null)
+                        if (r.besapi != null && r.besapi.Items != null)
                         {
                             if (debugLevel >= 2)
                             {
                                 Log.Add("\t\t" + action + " Successful!", Log.Stack(), startTime, false, 15);
                             }
-                            foreach (BESAPIAnalysis BESAPIAnalysis in (object[])r.besapi.Items)
+                            foreach (BESAPIAnalysis BESAPIAnalysis in r.besapi.Items)
                             {
                                 if (BESAPIAnalysis.Name.Equals(masterBFMEContent.Name))
                                 {
@@ -1907,7 +1899,7 @@ namespace Sync
                 catch (System.Exception ex)
                 {
                     string ErrorMessageMsg = ex.Message;
-                    for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                    for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                         ErrorMessageMsg += Environment.NewLine + ex1.Message;
                     Log.Add("Error:" + ErrorMessageMsg, Log.Stack(ex), startTime, true, 15);
                 }
@@ -1973,11 +1965,6 @@ namespace Sync
                                 foreach (ZipEntry entry in zip)
                                 {
                                     string filename = Path.GetFileName(entry.FileName);
-                                    var t = entry.GetType().FullName;
-                                    var st = entry.Info;
-                                    var info = entry.Attributes;
-
-
                                     // Directory entries give an empty file name here and are
                                     // skipped. README.md is never extracted; this matches the skip
                                     // of readme.md in SyncBFMEDashboard, so it is never posted as
@@ -2120,13 +2107,13 @@ namespace Sync
                     Log.Add("\t\t" + result + " Successful!", Log.Stack(), startTime, false, 15);
                 }
 
-                if (r.besapi != null && (object[])r.besapi.Items != null)
+                if (r.besapi != null && r.besapi.Items != null)
                 {
                     if (debugLevel >= 2)
                     {
                         Log.Add("\t\t" + result + " Successful! ", Log.Stack(), startTime, false, 15);
                     }
-                    foreach (BESAPISiteFile BESAPISiteFile in (object[])r.besapi.Items)
+                    foreach (BESAPISiteFile BESAPISiteFile in r.besapi.Items)
                     {
                         if (result == "Add")
                         {
@@ -2188,9 +2175,6 @@ namespace Sync
         /// </summary>
         List<ContentConfig> retrieveIEMContents(REST.Credentials credentials, string siteIEMName, string siteBFMEName)
         {
-            string server = credentials.Url;
-            string user = credentials.Username;
-            string pass = credentials.Password;
             bool bfmeOjects = false;
             bool bfmeObjectWithoutID = false;
             string sitename = System.Uri.EscapeDataString(siteIEMName);
@@ -2201,14 +2185,13 @@ namespace Sync
                 Log.Add(siteIEMName + ": --------------- START retrieving content ---------------", Log.Stack(), startTime, false, 15);
 
                 Log.Add(siteIEMName + ": Reading Fixlets ", Log.Stack(), startTime, false, 15);
-                string src = BFMECreds.Url + "/fixlet/" + siteBFMEName.Replace(" ", "%20");
                 RESTResult r = REST.RESTAPI.getREST("/api/fixlets/custom/" + sitename, credentials);
                 if (!r.isError)
                 {
 
-                    if ((object[])r.besapi.Items != null)
+                    if (r.besapi.Items != null)
                     {
-                        foreach (object item in (object[])r.besapi.Items)
+                        foreach (object item in r.besapi.Items)
                         {
                             ContentConfig contentIEM = null;
                             contentIEM = new ContentConfig();
@@ -2228,7 +2211,7 @@ namespace Sync
                             RESTResult r1 = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
                             if (!r1.isError)
                             {
-                                Fixlet fixlet = (Fixlet)((object[])r1.bes.Items).FirstOrDefault();
+                                Fixlet fixlet = (Fixlet)r1.bes.Items.FirstOrDefault();
                                 {
                                     // The flags are reset per item, so one catalogue item cannot
                                     // mark the next one.
@@ -2289,9 +2272,9 @@ namespace Sync
                 if (!r.isError)
                 {
 
-                    if ((object[])r.besapi.Items != null)
+                    if (r.besapi.Items != null)
                     {
-                        foreach (object item1 in (object[])r.besapi.Items)
+                        foreach (object item1 in r.besapi.Items)
                         {
                             ContentConfig contentIEM = new ContentConfig();
                             contentIEM.ID = ((BESAPITask)item1).ID;
@@ -2302,7 +2285,7 @@ namespace Sync
                             RESTResult r11 = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
                             if (!r11.isError)
                             {
-                                Fixlet fixlet = (Fixlet)((object[])r11.bes.Items).FirstOrDefault();
+                                Fixlet fixlet = (Fixlet)r11.bes.Items.FirstOrDefault();
                                 {
                                     bfmeOjects = false;
                                     bfmeObjectWithoutID = false;
@@ -2367,9 +2350,9 @@ namespace Sync
                 if (!r.isError)
                 {
 
-                    if ((object[])r.besapi.Items != null)
+                    if (r.besapi.Items != null)
                     {
-                        foreach (object item2 in (object[])r.besapi.Items)
+                        foreach (object item2 in r.besapi.Items)
                         {
                             ContentConfig contentIEM = new ContentConfig();
                             contentIEM.ID = ((BESAPIAnalysis)item2).ID;
@@ -2383,13 +2366,11 @@ namespace Sync
                             {
 
 
-                                Analysis analysis = (Analysis)((object[])r12.bes.Items).FirstOrDefault();
+                                Analysis analysis = (Analysis)r12.bes.Items.FirstOrDefault();
                                 {
                                     bfmeOjects = false;
                                     bfmeObjectWithoutID = false;
-                                    // An analysis is read through its Fixlet base type to reach
-                                    // the shared MIMEField list.
-                                    foreach (FixletMIMEField item12 in ((Fixlet)analysis).MIMEField)
+                                    foreach (FixletMIMEField item12 in analysis.MIMEField)
                                     {
                                         if (item12.Name == "bigfixme-ID")
                                         {
@@ -2447,9 +2428,9 @@ namespace Sync
                 if (!r.isError)
                 {
 
-                    if ((object[])r.besapi.Items != null)
+                    if (r.besapi.Items != null)
                     {
-                        foreach (object item3 in (object[])r.besapi.Items)
+                        foreach (object item3 in r.besapi.Items)
                         {
                             ContentConfig contentIEM = new ContentConfig();
                             contentIEM.ID = ((BESAPISiteFile)item3).ID;
@@ -2481,7 +2462,7 @@ namespace Sync
             catch (System.Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add(siteIEMName + ": Error:  " + msg, Log.Stack(ex), startTime, true, 15);
                 Log.Add(siteIEMName + ": --------------- END with errors retrieving content ---------------", Log.Stack(), startTime, false, 15);
@@ -2588,7 +2569,7 @@ namespace Sync
                 {
                     JavaScriptSerializer ser = new JavaScriptSerializer();
                     Dictionary<string, string> deserializedData = ser.Deserialize<Dictionary<string, string>>(dashboard.Value);
-                    storedBFMESiteContentList = ser.Deserialize<List<ContentConfig>>((string)deserializedData["value"]);
+                    storedBFMESiteContentList = ser.Deserialize<List<ContentConfig>>(deserializedData["value"]);
                 }
 
                 // Sites may be listed with a "bigfix.me " prefix, while the cached XML uses the
@@ -2641,7 +2622,7 @@ namespace Sync
                                 // nothing is added for that item.
                                 if (retult != null)
                                 {
-                                    foreach (object item in (object[])retult.Items)
+                                    foreach (object item in retult.Items)
                                     {
                                         ContentConfig BFMEContentRetreived = CreateBESContent(BFMEsiteName, item);
                                         if (BFMEContentRetreived.Type == null) continue;
@@ -2682,7 +2663,7 @@ namespace Sync
                             byte[] encodedString = Encoding.UTF8.GetBytes(dashboardXML);
                             MemoryStream stream1 = new MemoryStream(encodedString);
                             BESAPI BESAPI1 = (BESAPI)serializer1.Deserialize(stream1);
-                            foreach (object item in (object[])BESAPI1.Items)
+                            foreach (object item in BESAPI1.Items)
                             {
                                 try
                                 {
@@ -2837,7 +2818,7 @@ namespace Sync
             catch (System.Exception ex)
             {
                 string msg = ex.Message;
-                for (Exception ex1 = ex.InnerException; ex1 != (Exception)null; ex1 = ex1.InnerException)
+                for (Exception ex1 = ex.InnerException; ex1 != null; ex1 = ex1.InnerException)
                     msg += Environment.NewLine + ex1.Message;
                 Log.Add("BFME_" + BFMEsiteName + " :Error:  " + msg, Log.Stack(ex), startTime, true, 15);
                 Log.Add("BFME_" + BFMEsiteName + " : ------ END With ERROR  Retrieve content ------", Log.Stack(), startTime, false, 15);
