@@ -17,7 +17,7 @@ namespace Sync
     /// </summary>
     public class Install : IDisposable
     {
-        private Credentials masterCreds;
+        private Credentials serverIEMCreds;
 
 
         public virtual void Dispose()
@@ -44,7 +44,7 @@ namespace Sync
         //Version 6.018
         public Install(DateTime StartTime, Credentials credentials, int DebugLevel = 10)
         {
-            this.masterCreds = credentials;
+            this.serverIEMCreds = credentials;
             this.startTime = StartTime;
             this.debugLevel = DebugLevel;
         }
@@ -62,7 +62,7 @@ namespace Sync
             Log.Add("\tCheck if site " + InstallSiteName + " exists.", Log.Stack(), startTime, false, 15);
             // The site name contains spaces, so they are encoded as %20 for the URL path. Any
             // error from this GET counts as "site missing", and creation is then attempted.
-            RESTResult result = RESTAPI.getREST("/api/site/custom/" + InstallSiteName.Replace(" ", "%20"), masterCreds, true);
+            RESTResult result = RESTAPI.getREST("/api/site/custom/" + InstallSiteName.Replace(" ", "%20"), serverIEMCreds, true);
             if (!result.isError)
             {
                 Log.Add("\t\tIEM site " + InstallSiteName + " already exists , no creation is needed", Log.Stack(), startTime, false, 15);
@@ -83,7 +83,7 @@ namespace Sync
                 sites.Items = new object[] { site };
                 sites.ItemsElementName = new BES_Namespace.ItemsChoiceType2[] { BES_Namespace.ItemsChoiceType2.Site };
 
-                result = RESTAPI.postREST("/api/sites", masterCreds, sites);
+                result = RESTAPI.postREST("/api/sites", serverIEMCreds, sites);
                 if (!result.isError)
                 {
                     Log.Add("\t\tIEM site adding Successful!", Log.Stack(), startTime, false, 15);
@@ -111,10 +111,10 @@ namespace Sync
             string urlToPost;
             // "ActionSite" stands for the master action site, whose files path is used instead of
             // a custom-site path.
-            if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master/files"; }
-            else { urlToPost = masterCreds.Url + "/api/site/custom/" + InstallSiteName + "/files"; }
+            if (InstallSiteName == "ActionSite") { urlToPost = serverIEMCreds.Url + "/api/site/master/files"; }
+            else { urlToPost = serverIEMCreds.Url + "/api/site/custom/" + InstallSiteName + "/files"; }
 
-            RESTResult result = RESTAPI.postREST(urlToPost, masterCreds, fileName);
+            RESTResult result = RESTAPI.postREST(urlToPost, serverIEMCreds, fileName);
             if (!result.isError)
             {
                 if (debugLevel >= 2)
@@ -136,10 +136,10 @@ namespace Sync
         private string deleteFile(string fileID, string fileName)
         {
             string urlToPost;
-            if (InstallSiteName == "ActionSite") { urlToPost = masterCreds.Url + "/api/site/master/file/" + fileID; }
-            else { urlToPost = masterCreds.Url + "/api/site/custom/" + InstallSiteName + "/file/" + fileID; }
+            if (InstallSiteName == "ActionSite") { urlToPost = serverIEMCreds.Url + "/api/site/master/file/" + fileID; }
+            else { urlToPost = serverIEMCreds.Url + "/api/site/custom/" + InstallSiteName + "/file/" + fileID; }
 
-            RESTResult result = RESTAPI.deleteREST(urlToPost, masterCreds);
+            RESTResult result = RESTAPI.deleteREST(urlToPost, serverIEMCreds);
             if (!result.isError)
             {
                 if (debugLevel >= 2)
@@ -168,26 +168,26 @@ namespace Sync
                     return;
                 }
                 //getting all custom sites:
-                Log.Add("\tReading IEM custome Sites from " + masterCreds.Url, Log.Stack(), startTime, false, 15);
+                Log.Add("\tReading IEM custome Sites from " + serverIEMCreds.Url, Log.Stack(), startTime, false, 15);
 
-                RESTResult result = RESTAPI.getREST("/api/sites", masterCreds, true);
+                RESTResult result = RESTAPI.getREST("/api/sites", serverIEMCreds, true);
                 if (result.isError) { throw new Exception(result.ErrorMessage); }
 
                 if (result.besapi.Items != null)
                 {
-                    foreach (object ssite in result.besapi.Items)
+                    foreach (object site in result.besapi.Items)
                     {
                         // Sites are filtered by the text of their type name. Only custom sites are
                         // cast and searched.
-                        if (!ssite.ToString().Contains("BESAPICustomSite")) continue;
-                        if (ssite.ToString().Contains("BESAPICustomSite"))
+                        if (!site.ToString().Contains("BESAPICustomSite")) continue;
+                        if (site.ToString().Contains("BESAPICustomSite"))
                         {
                             // The plugin's own install site is skipped, so its tasks are never
                             // touched here.
-                            if (((BESAPI_Namespace.BESAPICustomSite)ssite).Name != InstallSiteName)
+                            if (((BESAPI_Namespace.BESAPICustomSite)site).Name != InstallSiteName)
                             {
                                 //look for install Fixlet in this site
-                                if (findAndDeleteInstallFixletInSite(((BESAPI_Namespace.BESAPICustomSite)ssite).Name))
+                                if (findAndDeleteInstallFixletInSite(((BESAPI_Namespace.BESAPICustomSite)site).Name))
                                 {
                                     Log.Add("\tFound and deleted the original fixlet!", Log.Stack(), startTime, false, 15);
                                     return;
@@ -224,8 +224,8 @@ namespace Sync
 
             RESTResult result = null;
             if (siteName == "ActionSite")
-            { result = RESTAPI.getREST("/api/fixlets/master", masterCreds, true); }
-            else { result = RESTAPI.getREST("/api/fixlets/custom/" + siteName, masterCreds, true); }
+            { result = RESTAPI.getREST("/api/fixlets/master", serverIEMCreds, true); }
+            else { result = RESTAPI.getREST("/api/fixlets/custom/" + siteName, serverIEMCreds, true); }
 
             if (!result.isError)
             {
@@ -239,7 +239,7 @@ namespace Sync
                         {
                             if (debugLevel >= 3)
                             { Log.Add("Found Install Fixlet in IEM Site: " + siteName, Log.Stack(), startTime, false, 15); }
-                            return !RESTAPI.deleteREST(((BESAPI_Namespace.BESAPIFixlet)item).Resource, masterCreds).isError;
+                            return !RESTAPI.deleteREST(((BESAPI_Namespace.BESAPIFixlet)item).Resource, serverIEMCreds).isError;
                         }
                     }
                 }
@@ -271,8 +271,8 @@ namespace Sync
 
             RESTResult result = null;
             if (siteName == "ActionSite")
-            { result = RESTAPI.getREST("/api/fixlets/master", masterCreds, true); }
-            else { result = RESTAPI.getREST("/api/fixlets/custom/" + siteName, masterCreds, true); }
+            { result = RESTAPI.getREST("/api/fixlets/master", serverIEMCreds, true); }
+            else { result = RESTAPI.getREST("/api/fixlets/custom/" + siteName, serverIEMCreds, true); }
 
             if (!result.isError)
             {
@@ -337,24 +337,24 @@ namespace Sync
                 // The task title is used as the duplicate key. If /BES/Task/Title is absent, the
                 // empty string is looked up instead.
                 XmlNodeList titleNode = doc.DocumentElement.SelectNodes("/BES/Task/Title");
-                string tile = "";
+                string title = "";
                 if (titleNode != null && titleNode.Count > 0)
                 {
                     //if we have name get it
-                    tile = titleNode.Item(0).InnerText;
+                    title = titleNode.Item(0).InnerText;
                 }
-                BES_Namespace.BES sitex = (BES_Namespace.BES)serializer.Deserialize(stream);
+                BES_Namespace.BES besTask = (BES_Namespace.BES)serializer.Deserialize(stream);
 
                 // The element name is forced to Task, with a single entry. This assumes each file
                 // holds exactly one task.
-                sitex.ItemsElementName = new BES_Namespace.ItemsChoiceType2[] { BES_Namespace.ItemsChoiceType2.Task };
+                besTask.ItemsElementName = new BES_Namespace.ItemsChoiceType2[] { BES_Namespace.ItemsChoiceType2.Task };
 
                 // A task is posted only when no fixlet with the same title already exists in the
                 // install site, so re-running the import does not duplicate tasks.
-                if (!findInstallFixletInSite(InstallSiteName, tile))
+                if (!findInstallFixletInSite(InstallSiteName, title))
                 {
-                    string urlToPost = masterCreds.Url + "/api/fixlets/custom/" + InstallSiteName;
-                    RESTResult result = RESTAPI.postREST(urlToPost, masterCreds, sitex);
+                    string urlToPost = serverIEMCreds.Url + "/api/fixlets/custom/" + InstallSiteName;
+                    RESTResult result = RESTAPI.postREST(urlToPost, serverIEMCreds, besTask);
                     if (!result.isError)
                     {
                         if (debugLevel >= 2)
@@ -432,9 +432,9 @@ namespace Sync
 
                     RESTResult result = null;
                     if (InstallSiteName == "ActionSite")
-                    { result = RESTAPI.getREST("/api/site/master/files", masterCreds, true); }
+                    { result = RESTAPI.getREST("/api/site/master/files", serverIEMCreds, true); }
                     else
-                    { result = RESTAPI.getREST("/api/site/custom/" + InstallSiteName + "/files", masterCreds, true); }
+                    { result = RESTAPI.getREST("/api/site/custom/" + InstallSiteName + "/files", serverIEMCreds, true); }
 
                     if (!result.isError)
                     {
@@ -457,7 +457,7 @@ namespace Sync
                                     }
                                     else
                                     {
-                                        result = RESTAPI.deleteREST(sitefile.Resource, masterCreds);
+                                        result = RESTAPI.deleteREST(sitefile.Resource, serverIEMCreds);
                                         if (result.isError)
                                         {
                                             //for upgrade ERROR!

@@ -16,7 +16,7 @@ namespace Sync
     class Program
     {
         private static Mutex SingleInstanceMutex = null;
-        private static Credentials masterCreds = new Credentials();
+        private static Credentials serverIEMCreds = new Credentials();
         private static Credentials BFMECredentials = new Credentials();
         private static int debugLevel = 10;
         private static int keepLogs = 15;
@@ -35,16 +35,16 @@ namespace Sync
         {
             // The local server credentials are the non-master side; BFMECredentials below are the
             // master the sites are copied from.
-            masterCreds.isMaster = false;
+            serverIEMCreds.isMaster = false;
 
             //--- read incoming parameters (optional) -------------------------------------------------- 
             try
             {
                 // Arguments are positional: url, user, password. Missing ones leave the fields
                 // unset; the checks below catch them and stop the run.
-                masterCreds.Url = args[0];
-                masterCreds.Username = args[1];
-                masterCreds.Password = args[2];
+                serverIEMCreds.Url = args[0];
+                serverIEMCreds.Username = args[1];
+                serverIEMCreds.Password = args[2];
             }
             catch (IndexOutOfRangeException ex)
             {
@@ -139,8 +139,8 @@ namespace Sync
             Log.Add(" bigfixMeSyncPlugin v" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()
                 + Environment.NewLine + "  For more information email me at plugin.owner@mail.example"
                 + Environment.NewLine + "  Processing the following incoming arguments:  "
-                + Environment.NewLine + "    restUrl: " + masterCreds.Url
-                + Environment.NewLine + "    restUser: " + masterCreds.Username
+                + Environment.NewLine + "    restUrl: " + serverIEMCreds.Url
+                + Environment.NewLine + "    restUser: " + serverIEMCreds.Username
                 + Environment.NewLine + "    restPass: XXXX "
                 + Environment.NewLine + "    debugLevel: " + debugLevel
                 + Environment.NewLine + "    keepLogs: " + keepLogs
@@ -151,22 +151,22 @@ namespace Sync
             Boolean eFlag = false;
             // Every parameter is checked before exiting, so one run logs all the blank or bad
             // values at once.
-            if ((String.IsNullOrEmpty(masterCreds.Url)))
+            if ((String.IsNullOrEmpty(serverIEMCreds.Url)))
             {
                 Log.Add("restUrl is blank!", Log.Stack(), startTime, true, 15);
                 eFlag = true;
             }
-            else if (!Uri.IsWellFormedUriString(masterCreds.Url, UriKind.RelativeOrAbsolute))
+            else if (!Uri.IsWellFormedUriString(serverIEMCreds.Url, UriKind.RelativeOrAbsolute))
             {
                 Log.Add("restUrl is an invalid URL!", Log.Stack(), startTime, true, 15);
                 eFlag = true;
             }
-            if (String.IsNullOrEmpty(masterCreds.Username))
+            if (String.IsNullOrEmpty(serverIEMCreds.Username))
             {
                 Log.Add("restUser is blank!", Log.Stack(), startTime, true, 15);
                 eFlag = true;
             }
-            if (String.IsNullOrEmpty(masterCreds.Password))
+            if (String.IsNullOrEmpty(serverIEMCreds.Password))
             {
                 Log.Add("restPass is blank!", Log.Stack(), startTime, true, 15);
                 eFlag = true;
@@ -213,7 +213,7 @@ namespace Sync
                 // If the variables cannot be read, this is treated as a first run: the catch
                 // installs the site and files, then stops until credentials are set in the
                 // dashboard.
-                RESTResult GetRESTResult = RESTAPI.getREST("/api/dashboardvariables/SyncBFME.ojo", masterCreds, true);
+                RESTResult GetRESTResult = RESTAPI.getREST("/api/dashboardvariables/SyncBFME.ojo", serverIEMCreds, true);
                 if (GetRESTResult.isError)
                 {
                     throw new Exception(GetRESTResult.ErrorMessage);
@@ -253,8 +253,8 @@ namespace Sync
             //--- Try to validate the Install Site ----------------------------------------------------------------------------
             Log.Add("\tCheck if site " + Install.InstallSiteName + " exists.", Log.Stack(), startTime, false, 15);
             // Spaces in the site name are encoded so the name can be used as a URL path segment.
-            RESTResult GetInstalSite = RESTAPI.getREST("/api/site/custom/" + Install.InstallSiteName.Replace(" ", "%20"), masterCreds, true);
-            if (GetInstalSite.isError)
+            RESTResult GetInstallSite = RESTAPI.getREST("/api/site/custom/" + Install.InstallSiteName.Replace(" ", "%20"), serverIEMCreds, true);
+            if (GetInstallSite.isError)
             {
                 Log.Add("\t\tIEM site " + Install.InstallSiteName + " not exists , start dashboards files installation", Log.Stack(), startTime, false, 15);
                 // A missing install site triggers the same install as a first run. Success lets
@@ -269,7 +269,7 @@ namespace Sync
             //--- update the dashboards makes sure they always are the latest ------------------------------------------------------------------
             if (upgradeDashboardFiles == true)
             {
-                using (Install ibfme = new Install(startTime, masterCreds, debugLevel))
+                using (Install ibfme = new Install(startTime, serverIEMCreds, debugLevel))
                 {
                     Log.Add("Updating  dashboard files ", Log.Stack(), startTime, false, 15);
                     string x = ibfme.importBigfixMeSyncFiles(pluginPath + "\\dashboard", true);
@@ -513,11 +513,11 @@ namespace Sync
 
             try
             {
-                infraConfig.credentials = masterCreds;
+                infraConfig.credentials = serverIEMCreds;
                 infraConfig.credentials.isMaster = false;
-                infraConfig.Username = masterCreds.Username;
+                infraConfig.Username = serverIEMCreds.Username;
 
-                infraConfig.Url = masterCreds.Url;
+                infraConfig.Url = serverIEMCreds.Url;
                 //Logic checks on the URL
                 infraConfig.Url = infraConfig.Url.ToLower();
                 if (infraConfig.Url.EndsWith("/api"))
@@ -569,16 +569,16 @@ namespace Sync
             {
                // Only one credential set is used. If several are stored, the last one in the list
                // wins.
-               foreach (Objects.InfrastructureConfig infraBigfixMebject in infrastructureListforBfme)
+               foreach (Objects.InfrastructureConfig infraBigfixMeObject in infrastructureListforBfme)
                {
                    infraConfig.Url = infraConfig.Url.ToLower();
 
                    BFMECredentials.isMaster = true;
-                   BFMECredentials.Url = infraBigfixMebject.Url;
+                   BFMECredentials.Url = infraBigfixMeObject.Url;
                    Log.Add("Bigfix.me Url : BFMECredentials.Url : " + BFMECredentials.Url, Log.Stack(), startTime, false, 15);
-                   BFMECredentials.Username = infraBigfixMebject.Username;
+                   BFMECredentials.Username = infraBigfixMeObject.Username;
                    Log.Add("Bigfix.me Credentials : User name is : " + BFMECredentials.Username, Log.Stack(), startTime, false, 15);
-                   BFMECredentials.Password = infraBigfixMebject.Password;
+                   BFMECredentials.Password = infraBigfixMeObject.Password;
                }
             }
             else
@@ -592,7 +592,7 @@ namespace Sync
             {
                 if (syncSites == true)
                 {
-                    using (Sites bfmeSites = new Sites(startTime, BFMECredentials, masterCreds, pluginPath, debugLevel))
+                    using (Sites bfmeSites = new Sites(startTime, BFMECredentials, serverIEMCreds, pluginPath, debugLevel))
                     {
                         Log.Add("\tRetrieving BFME sites", Log.Stack(), startTime, false, 15);
                         // A null result means the sites could not be retrieved. The run exits
@@ -642,7 +642,7 @@ namespace Sync
                     }
                 }
 
-                string SaveResult = DashboardData.Save("GuidsTable", saveTable, masterCreds, startTime, debugLevel);
+                string SaveResult = DashboardData.Save("GuidsTable", saveTable, serverIEMCreds, startTime, debugLevel);
 
                 if (!String.IsNullOrEmpty(SaveResult))
                 {
@@ -751,7 +751,7 @@ namespace Sync
                 }
 
 
-                string updateSched = DashboardData.Save("SyncSchedule", syncSchedule, masterCreds, startTime, debugLevel);
+                string updateSched = DashboardData.Save("SyncSchedule", syncSchedule, serverIEMCreds, startTime, debugLevel);
                 if (!String.IsNullOrEmpty(updateSched) && updateSched.ToLower().StartsWith("error:"))
                 {
                     throw new Exception(updateSched);
@@ -799,7 +799,7 @@ namespace Sync
         {
 
 
-            using (Install ibfme = new Install(startTime, masterCreds, debugLevel))
+            using (Install ibfme = new Install(startTime, serverIEMCreds, debugLevel))
             {
                 Log.Add("\tInstalling necessary files ", Log.Stack(), startTime, false, 15);
                 string x = ibfme.createBigfixMeSyncSite();
@@ -1063,7 +1063,7 @@ namespace Sync
             }
 
             // Re-Save History
-            DashboardData.Save("History", histDashboard.OrderByDescending(x => historyTime(x.Key)).ToList(), masterCreds, startTime, debugLevel);
+            DashboardData.Save("History", histDashboard.OrderByDescending(x => historyTime(x.Key)).ToList(), serverIEMCreds, startTime, debugLevel);
 
         }
 

@@ -732,7 +732,7 @@ namespace Sync
         private string SyncBFMESiteContents(SiteConfig slaveIEMSite, SiteConfig masterBFMESite, InfrastructureConfig serverIEM, List<Sync.Objects.GuidTableObject> guidsTables)
         {
             string returnMsg = "";
-            bool allSucesfullNoErrors = false;
+            bool errorsDiscovered = false;
             bool someWarnings = false;
             bool someSyncErrors = false;
             try
@@ -845,7 +845,7 @@ namespace Sync
 
                             if (dashboard.Status.ToLower().Contains("error"))
                             {
-                                allSucesfullNoErrors = true;
+                                errorsDiscovered = true;
                             }
 
                             if (dashboard.Status.ToLower().Contains("warning"))
@@ -1049,7 +1049,7 @@ namespace Sync
 
                             if (BFMEContent.Status.ToLower().Contains("error"))
                             {
-                                allSucesfullNoErrors = true;
+                                errorsDiscovered = true;
                             }
 
                             if (BFMEContent.Status.ToLower().Contains("warning"))
@@ -1110,9 +1110,9 @@ namespace Sync
 
                 }
                 Log.Add(slaveIEMSite.siteObject.Name + ": DONE SyncSiteContents", Log.Stack(), startTime, false, 15);
-                // Despite its name, this flag is set when some status contains "error", so "Errors
-                // Discovered!" takes priority over warnings.
-                if (allSucesfullNoErrors)
+                // A status containing "error" makes "Errors Discovered!", which takes priority
+                // over warnings.
+                if (errorsDiscovered)
                 {
                     returnMsg = "Errors Discovered!";
                 }
@@ -1560,11 +1560,11 @@ namespace Sync
                             {
                                 Log.Add("\t\t" + action + " Successful!", Log.Stack(), startTime, false, 15);
                             }
-                            foreach (BESAPIFixlet BESAPIFixlet in r.besapi.Items)
+                            foreach (BESAPIFixlet besapiFixlet in r.besapi.Items)
                             {
-                                if (BESAPIFixlet.Name.Equals(masterBFMEContent.Name))
+                                if (besapiFixlet.Name.Equals(masterBFMEContent.Name))
                                 {
-                                    masterBFMEContent.ID = BESAPIFixlet.ID;
+                                    masterBFMEContent.ID = besapiFixlet.ID;
                                 }
                             }
 
@@ -1647,15 +1647,15 @@ namespace Sync
                                 Log.Add("\t\t" + action + " Successful!", Log.Stack(), startTime, false, 15);
                             }
 
-                            foreach (BESAPITask BESAPITask in r.besapi.Items)
+                            foreach (BESAPITask besapiTask in r.besapi.Items)
                             {
-                                if (BESAPITask.Name.Equals(masterBFMEContent.Name))
+                                if (besapiTask.Name.Equals(masterBFMEContent.Name))
                                 {
                                     {
-                                        masterBFMEContent.ID = BESAPITask.ID;
-                                        if (BESAPITask.Name.Equals(masterBFMEContent.Name))
+                                        masterBFMEContent.ID = besapiTask.ID;
+                                        if (besapiTask.Name.Equals(masterBFMEContent.Name))
                                         {
-                                            masterBFMEContent.ID = BESAPITask.ID;
+                                            masterBFMEContent.ID = besapiTask.ID;
                                         }
                                     }
                                 }
@@ -1740,11 +1740,11 @@ namespace Sync
                             {
                                 Log.Add("\t\t" + action + " Successful!", Log.Stack(), startTime, false, 15);
                             }
-                            foreach (BESAPIAnalysis BESAPIAnalysis in r.besapi.Items)
+                            foreach (BESAPIAnalysis besapiAnalysis in r.besapi.Items)
                             {
-                                if (BESAPIAnalysis.Name.Equals(masterBFMEContent.Name))
+                                if (besapiAnalysis.Name.Equals(masterBFMEContent.Name))
                                 {
-                                    masterBFMEContent.ID = BESAPIAnalysis.ID;
+                                    masterBFMEContent.ID = besapiAnalysis.ID;
 
                                 }
                             }
@@ -2113,17 +2113,17 @@ namespace Sync
                     {
                         Log.Add("\t\t" + result + " Successful! ", Log.Stack(), startTime, false, 15);
                     }
-                    foreach (BESAPISiteFile BESAPISiteFile in r.besapi.Items)
+                    foreach (BESAPISiteFile siteFile in r.besapi.Items)
                     {
                         if (result == "Add")
                         {
                             ContentConfig fileToStore = new ContentConfig();
-                            fileToStore.resourceURL = BESAPISiteFile.Resource;
+                            fileToStore.resourceURL = siteFile.Resource;
                             fileToStore.BFME_ID = Dash_BFME_id;
-                            fileToStore.ID = BESAPISiteFile.ID;
-                            fileToStore.Name = BESAPISiteFile.Name;
+                            fileToStore.ID = siteFile.ID;
+                            fileToStore.Name = siteFile.Name;
                             fileToStore.Type = "SiteFile";
-                            fileToStore.contentObject = BESAPISiteFile;
+                            fileToStore.contentObject = siteFile;
                             filesForDashboard.Add(fileToStore);
                         }
                         else
@@ -2134,12 +2134,12 @@ namespace Sync
                             if (fileToStore != null)
                             {
                                 filesForDashboard.Remove(fileToStore);
-                                fileToStore.resourceURL = BESAPISiteFile.Resource;
+                                fileToStore.resourceURL = siteFile.Resource;
                                 fileToStore.BFME_ID = Dash_BFME_id;
-                                fileToStore.ID = BESAPISiteFile.ID;
-                                fileToStore.Name = BESAPISiteFile.Name;
+                                fileToStore.ID = siteFile.ID;
+                                fileToStore.Name = siteFile.Name;
                                 fileToStore.Type = "SiteFile";
-                                fileToStore.contentObject = BESAPISiteFile;
+                                fileToStore.contentObject = siteFile;
                                 filesForDashboard.Add(fileToStore);
                             }
 
@@ -2175,7 +2175,7 @@ namespace Sync
         /// </summary>
         List<ContentConfig> retrieveIEMContents(REST.Credentials credentials, string siteIEMName, string siteBFMEName)
         {
-            bool bfmeOjects = false;
+            bool bfmeObjectWithID = false;
             bool bfmeObjectWithoutID = false;
             string sitename = System.Uri.EscapeDataString(siteIEMName);
             try
@@ -2208,32 +2208,32 @@ namespace Sync
                                 Log.Add(siteIEMName + ": Found Fixlet  " + contentIEM.Name, Log.Stack(), startTime, false, 15);
                             }
                             //try to get the fixlet to look for the BFME_ID
-                            RESTResult r1 = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
-                            if (!r1.isError)
+                            RESTResult fixletResult = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
+                            if (!fixletResult.isError)
                             {
-                                Fixlet fixlet = (Fixlet)r1.bes.Items.FirstOrDefault();
+                                Fixlet fixlet = (Fixlet)fixletResult.bes.Items.FirstOrDefault();
                                 {
                                     // The flags are reset per item, so one catalogue item cannot
                                     // mark the next one.
-                                    bfmeOjects = false;
+                                    bfmeObjectWithID = false;
                                     bfmeObjectWithoutID = false;
-                                    foreach (FixletMIMEField item1 in fixlet.MIMEField)
+                                    foreach (FixletMIMEField mimeField in fixlet.MIMEField)
                                     {
                                         // "bigfixme-ID" ends the scan at once. An item that only
                                         // has the modification-time field is still kept, with an
                                         // empty BFME_ID; forceUpdate later matches such items by
                                         // name.
-                                        if (item1.Name == "bigfixme-ID")
+                                        if (mimeField.Name == "bigfixme-ID")
                                         {
-                                            contentIEM.BFME_ID = item1.Value;
+                                            contentIEM.BFME_ID = mimeField.Value;
                                             if (debugLevel >= 3)
                                             {
                                                 Log.Add(siteIEMName + ": Found  content " + contentIEM.resourceURL + " with BFME_ID" + contentIEM.BFME_ID, Log.Stack(), startTime, false, 15);
                                             }
-                                            bfmeOjects = true;
+                                            bfmeObjectWithID = true;
                                             break;
                                         }
-                                        else if (item1.Name == "bigfixme-modification-time")
+                                        else if (mimeField.Name == "bigfixme-modification-time")
                                         {
                                             if (debugLevel >= 3)
                                             {
@@ -2245,7 +2245,7 @@ namespace Sync
                                     }
                                 }
 
-                                if (bfmeOjects || bfmeObjectWithoutID)
+                                if (bfmeObjectWithID || bfmeObjectWithoutID)
                                 {
                                     list.Add(contentIEM);
                                 }
@@ -2274,34 +2274,34 @@ namespace Sync
 
                     if (r.besapi.Items != null)
                     {
-                        foreach (object item1 in r.besapi.Items)
+                        foreach (object item in r.besapi.Items)
                         {
                             ContentConfig contentIEM = new ContentConfig();
-                            contentIEM.ID = ((BESAPITask)item1).ID;
-                            contentIEM.Name = ((BESAPITask)item1).Name;
-                            contentIEM.LastModified = ((BESAPITask)item1).LastModified;
+                            contentIEM.ID = ((BESAPITask)item).ID;
+                            contentIEM.Name = ((BESAPITask)item).Name;
+                            contentIEM.LastModified = ((BESAPITask)item).LastModified;
                             contentIEM.Type = "Task";
-                            contentIEM.resourceURL = ((BESAPITask)item1).Resource.Replace("http://", "https://");
-                            RESTResult r11 = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
-                            if (!r11.isError)
+                            contentIEM.resourceURL = ((BESAPITask)item).Resource.Replace("http://", "https://");
+                            RESTResult taskResult = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
+                            if (!taskResult.isError)
                             {
-                                Fixlet fixlet = (Fixlet)r11.bes.Items.FirstOrDefault();
+                                Fixlet fixlet = (Fixlet)taskResult.bes.Items.FirstOrDefault();
                                 {
-                                    bfmeOjects = false;
+                                    bfmeObjectWithID = false;
                                     bfmeObjectWithoutID = false;
-                                    foreach (FixletMIMEField item11 in fixlet.MIMEField)
+                                    foreach (FixletMIMEField mimeField in fixlet.MIMEField)
                                     {
-                                        if (item11.Name == "bigfixme-ID")
+                                        if (mimeField.Name == "bigfixme-ID")
                                         {
-                                            contentIEM.BFME_ID = item11.Value;
+                                            contentIEM.BFME_ID = mimeField.Value;
                                             if (debugLevel >= 3)
                                             {
                                                 Log.Add(siteIEMName + ": Found  content " + contentIEM.resourceURL + " with BFME_ID" + contentIEM.BFME_ID, Log.Stack(), startTime, false, 15);
                                             }
-                                            bfmeOjects = true;
+                                            bfmeObjectWithID = true;
                                             break;
                                         }
-                                        else if (item11.Name == "bigfixme-modification-time")
+                                        else if (mimeField.Name == "bigfixme-modification-time")
                                         {
                                             if (debugLevel >= 3)
                                             {
@@ -2313,7 +2313,7 @@ namespace Sync
                                     }
                                 }
 
-                                if (bfmeOjects || bfmeObjectWithoutID)
+                                if (bfmeObjectWithID || bfmeObjectWithoutID)
                                 {
                                     list.Add(contentIEM);
                                 }
@@ -2352,37 +2352,37 @@ namespace Sync
 
                     if (r.besapi.Items != null)
                     {
-                        foreach (object item2 in r.besapi.Items)
+                        foreach (object item in r.besapi.Items)
                         {
                             ContentConfig contentIEM = new ContentConfig();
-                            contentIEM.ID = ((BESAPIAnalysis)item2).ID;
-                            contentIEM.Name = ((BESAPIAnalysis)item2).Name;
-                            contentIEM.LastModified = ((BESAPIAnalysis)item2).LastModified;
-                            contentIEM.resourceURL = ((BESAPIAnalysis)item2).Resource.Replace("http://", "https://");
+                            contentIEM.ID = ((BESAPIAnalysis)item).ID;
+                            contentIEM.Name = ((BESAPIAnalysis)item).Name;
+                            contentIEM.LastModified = ((BESAPIAnalysis)item).LastModified;
+                            contentIEM.resourceURL = ((BESAPIAnalysis)item).Resource.Replace("http://", "https://");
                             contentIEM.Type = "Analysis";
-                            RESTResult r12 = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
+                            RESTResult analysisResult = REST.RESTAPI.getREST(contentIEM.resourceURL, credentials);
 
-                            if (!r12.isError)
+                            if (!analysisResult.isError)
                             {
 
 
-                                Analysis analysis = (Analysis)r12.bes.Items.FirstOrDefault();
+                                Analysis analysis = (Analysis)analysisResult.bes.Items.FirstOrDefault();
                                 {
-                                    bfmeOjects = false;
+                                    bfmeObjectWithID = false;
                                     bfmeObjectWithoutID = false;
-                                    foreach (FixletMIMEField item12 in analysis.MIMEField)
+                                    foreach (FixletMIMEField mimeField in analysis.MIMEField)
                                     {
-                                        if (item12.Name == "bigfixme-ID")
+                                        if (mimeField.Name == "bigfixme-ID")
                                         {
-                                            contentIEM.BFME_ID = item12.Value;
+                                            contentIEM.BFME_ID = mimeField.Value;
                                             if (debugLevel >= 3)
                                             {
                                                 Log.Add(siteIEMName + ": Found  content " + contentIEM.resourceURL + " with BFME_ID" + contentIEM.BFME_ID, Log.Stack(), startTime, false, 15);
                                             }
-                                            bfmeOjects = true;
+                                            bfmeObjectWithID = true;
                                             break;
                                         }
-                                        else if (item12.Name == "bigfixme-modification-time")
+                                        else if (mimeField.Name == "bigfixme-modification-time")
                                         {
                                             if (debugLevel >= 3)
                                             {
@@ -2393,7 +2393,7 @@ namespace Sync
                                     }
                                 }
 
-                                if (bfmeOjects || bfmeObjectWithoutID)
+                                if (bfmeObjectWithID || bfmeObjectWithoutID)
                                 {
                                     list.Add(contentIEM);
                                 }
@@ -2430,13 +2430,13 @@ namespace Sync
 
                     if (r.besapi.Items != null)
                     {
-                        foreach (object item3 in r.besapi.Items)
+                        foreach (object item in r.besapi.Items)
                         {
                             ContentConfig contentIEM = new ContentConfig();
-                            contentIEM.ID = ((BESAPISiteFile)item3).ID;
-                            contentIEM.Name = ((BESAPISiteFile)item3).Name;
-                            contentIEM.LastModified = ((BESAPISiteFile)item3).LastModified;
-                            contentIEM.resourceURL = ((BESAPISiteFile)item3).Resource.Replace("http://", "https://");
+                            contentIEM.ID = ((BESAPISiteFile)item).ID;
+                            contentIEM.Name = ((BESAPISiteFile)item).Name;
+                            contentIEM.LastModified = ((BESAPISiteFile)item).LastModified;
+                            contentIEM.resourceURL = ((BESAPISiteFile)item).Resource.Replace("http://", "https://");
                             contentIEM.Type = "SiteFile";
                             list.Add(contentIEM);
                             if (debugLevel >= 3)
@@ -2500,9 +2500,9 @@ namespace Sync
             }
             if (!foundGUID)
             {
-                GuidTableObject guiddTable = new GuidTableObject();
-                guiddTable.Name = contentIEM.Name;
-                guiddTable.resourceUrl = contentIEM.resourceURL;
+                GuidTableObject guidEntry = new GuidTableObject();
+                guidEntry.Name = contentIEM.Name;
+                guidEntry.resourceUrl = contentIEM.resourceURL;
 
                 if (debugLevel >= 3)
                 {
@@ -2524,15 +2524,15 @@ namespace Sync
                         {
                             Log.Add("GUID match found" + guidTable.guid.ToString() + " for " + contentIEM.Name, Log.Stack(), startTime, false, 15);
                         }
-                        guiddTable.guid = guidTable.guid;
-                        guiddTable.Name = guidTable.Name;
+                        guidEntry.guid = guidTable.guid;
+                        guidEntry.Name = guidTable.Name;
                         contentIEM.guid = new Guid(guidTable.guid);
                         contentIEM.lastSyncModified = guidTable.lastModified;
                         break;
                     }
 
                 }
-                if (guiddTable.guid == null)
+                if (guidEntry.guid == null)
                 {
                     if (debugLevel >= 3)
                     {
@@ -2594,7 +2594,7 @@ namespace Sync
                             XmlNodeList xnListBESSite = BES.ChildNodes;
                             foreach (XmlNode BESSite in xnListBESSite)
                             {
-                                BES retult = null;
+                                BES besDocument = null;
                                 // Each child of the BES node is wrapped in its own BES document
                                 // and deserialised separately. A malformed item is then logged by
                                 // title and skipped without losing the rest of the site.
@@ -2602,12 +2602,12 @@ namespace Sync
                                 outerXML = outerXML + "<BES xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:noNamespaceSchemaLocation='BES.xsd'>";
                                 outerXML = outerXML + BESSite.OuterXml;
                                 outerXML = outerXML + "</BES>";
-                                XmlSerializer serializer1 = new XmlSerializer(typeof(BES));
-                                MemoryStream stream1 = new MemoryStream(Encoding.UTF8.GetBytes(outerXML));
+                                XmlSerializer serializer = new XmlSerializer(typeof(BES));
+                                MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(outerXML));
                                 string title = BESSite.InnerXml.Substring((BESSite.InnerXml.IndexOf("<Title>")), (BESSite.InnerXml.IndexOf("</Title>")));
                                 try
                                 {
-                                    retult = (BES)serializer1.Deserialize(stream1);
+                                    besDocument = (BES)serializer.Deserialize(stream);
                                 }
                                 catch (System.Exception ex)
                                 {
@@ -2618,11 +2618,11 @@ namespace Sync
 
                                 Log.Add("BFME_" + BFMEsiteName + " : Reading Fixlets/Analysis from  BFME Site", Log.Stack(), startTime, false, 15);
 
-                                // The deserialisation above leaves retult null when it fails, so
+                                // The deserialisation above leaves besDocument null when it fails, so
                                 // nothing is added for that item.
-                                if (retult != null)
+                                if (besDocument != null)
                                 {
-                                    foreach (object item in retult.Items)
+                                    foreach (object item in besDocument.Items)
                                     {
                                         ContentConfig BFMEContentRetreived = CreateBESContent(BFMEsiteName, item);
                                         if (BFMEContentRetreived.Type == null) continue;
@@ -2646,28 +2646,28 @@ namespace Sync
                         Log.Add("BFME_" + BFMEsiteName + " : Reading Dashboards/Files from  BFME Site", Log.Stack(), startTime, false, 15);
                         if (BESAPI != null && BESAPI.HasChildNodes)
                         {
-                            XmlDocument dc = new XmlDocument();
-                            XmlDeclaration dclrn = dc.CreateXmlDeclaration("1.0", "utf-8", null);
-                            dc.AppendChild(dclrn);
-                            XmlNode root = dc.ImportNode(BESAPI, true);
-                            dc.AppendChild(root);
+                            XmlDocument dashboardDoc = new XmlDocument();
+                            XmlDeclaration declaration = dashboardDoc.CreateXmlDeclaration("1.0", "utf-8", null);
+                            dashboardDoc.AppendChild(declaration);
+                            XmlNode root = dashboardDoc.ImportNode(BESAPI, true);
+                            dashboardDoc.AppendChild(root);
 
                             //Code needed to skip the xml parsing error due to the new line present in the contents of the xml read from bigfixme
 
                             StringWriter sw = new StringWriter();
                             XmlTextWriter xw = new XmlTextWriter(sw);
-                            dc.WriteTo(xw);
+                            dashboardDoc.WriteTo(xw);
                             string dashboardXML = sw.ToString();
 
-                            XmlSerializer serializer1 = new XmlSerializer(typeof(BESAPI));
+                            XmlSerializer serializer = new XmlSerializer(typeof(BESAPI));
                             byte[] encodedString = Encoding.UTF8.GetBytes(dashboardXML);
-                            MemoryStream stream1 = new MemoryStream(encodedString);
-                            BESAPI BESAPI1 = (BESAPI)serializer1.Deserialize(stream1);
-                            foreach (object item in BESAPI1.Items)
+                            MemoryStream stream = new MemoryStream(encodedString);
+                            BESAPI besapi = (BESAPI)serializer.Deserialize(stream);
+                            foreach (object item in besapi.Items)
                             {
                                 try
                                 {
-                                    BESAPISiteFile item1 = (BESAPISiteFile)item;
+                                    BESAPISiteFile siteFile = (BESAPISiteFile)item;
 
                                     ContentConfig BFMEContentRetreived = new ContentConfig();
                                     BFMEContentRetreived.Selected = "true";
@@ -2681,40 +2681,40 @@ namespace Sync
                                     // old-version list. Example:
                                     // "__FILE_NAME__:a__TITLE__:Disk__VersionChain__:11,12" gives
                                     // the name "Disk" and the old IDs ["11","12"].
-                                    if (item1.Resource.Contains("dashboard") && item1.Name.Contains("__TITLE__:") && item1.Name.StartsWith("__FILE_NAME__:"))
+                                    if (siteFile.Resource.Contains("dashboard") && siteFile.Name.Contains("__TITLE__:") && siteFile.Name.StartsWith("__FILE_NAME__:"))
                                     {
-                                        string name = item1.Name.Substring((item1.Name.IndexOf("__TITLE__:") + "__TITLE__:".Length));
+                                        string name = siteFile.Name.Substring((siteFile.Name.IndexOf("__TITLE__:") + "__TITLE__:".Length));
                                         BFMEContentRetreived.Name = name;
 
-                                        if (item1.Name.Contains("__VersionChain__:"))
+                                        if (siteFile.Name.Contains("__VersionChain__:"))
                                         {
-                                            string olfIDs = item1.Name.Substring((item1.Name.IndexOf("__VersionChain__:") + "__VersionChain__:".Length));
-                                            string aa = name.Substring(0, name.IndexOf("__VersionChain__"));
-                                            BFMEContentRetreived.Name = aa;
+                                            string oldIDs = siteFile.Name.Substring((siteFile.Name.IndexOf("__VersionChain__:") + "__VersionChain__:".Length));
+                                            string nameWithoutChain = name.Substring(0, name.IndexOf("__VersionChain__"));
+                                            BFMEContentRetreived.Name = nameWithoutChain;
                                             // A single old ID with no comma still yields a
                                             // one-element list. That keeps BFME_OldVersionIDs
                                             // non-null whenever a chain is present.
-                                            if(olfIDs.Contains(",")) {
-                                                BFMEContentRetreived.BFME_OldVersionIDs = olfIDs.Split(',').ToList<string>();
+                                            if(oldIDs.Contains(",")) {
+                                                BFMEContentRetreived.BFME_OldVersionIDs = oldIDs.Split(',').ToList<string>();
                                             }else
                                             {
                                                 BFMEContentRetreived.BFME_OldVersionIDs = new List<string>();
-                                                BFMEContentRetreived.BFME_OldVersionIDs.Add(olfIDs);
+                                                BFMEContentRetreived.BFME_OldVersionIDs.Add(oldIDs);
                                             }
                                             
                                         }
 
                                         BFMEContentRetreived.Type = "Dashboard";
-                                        if (item1.Resource != null)
+                                        if (siteFile.Resource != null)
                                         {
                                             // The BFME_ID is the last path segment of the
                                             // resource. Example: ".../dashboard/4321" gives
                                             // "4321". A resource ending in "/" leaves the ID
                                             // unset.
-                                            int indexRes = item1.Resource.LastIndexOf("/") + 1;
-                                            if (indexRes < item1.Resource.Length)
+                                            int indexRes = siteFile.Resource.LastIndexOf("/") + 1;
+                                            if (indexRes < siteFile.Resource.Length)
                                             {
-                                                BFMEContentRetreived.BFME_ID = item1.Resource.Substring(indexRes, (item1.Resource.Length - indexRes));
+                                                BFMEContentRetreived.BFME_ID = siteFile.Resource.Substring(indexRes, (siteFile.Resource.Length - indexRes));
                                             }
 
                                         }
@@ -2731,34 +2731,34 @@ namespace Sync
                                     }
                                     else
                                     {
-                                        BFMEContentRetreived.Name = item1.Name;
+                                        BFMEContentRetreived.Name = siteFile.Name;
                                         BFMEContentRetreived.Type = "Sitefile";
-                                        if (item1.Resource != null)
+                                        if (siteFile.Resource != null)
                                         {
-                                            int indexRes = item1.Resource.LastIndexOf("/") + 1;
-                                            if (indexRes < item1.Resource.Length)
+                                            int indexRes = siteFile.Resource.LastIndexOf("/") + 1;
+                                            if (indexRes < siteFile.Resource.Length)
                                             {
-                                                BFMEContentRetreived.BFME_ID = item1.Resource.Substring(indexRes, (item1.Resource.Length - indexRes));
+                                                BFMEContentRetreived.BFME_ID = siteFile.Resource.Substring(indexRes, (siteFile.Resource.Length - indexRes));
                                             }
 
                                         }
                                         if (string.IsNullOrEmpty(BFMEContentRetreived.BFME_ID) || !Int32.TryParse(BFMEContentRetreived.BFME_ID, out int result))
                                         {
-                                            throw new Exception("No BFME_ID retreived for file: " + item1.Name);
+                                            throw new Exception("No BFME_ID retreived for file: " + siteFile.Name);
 
                                         }
 
 
                                     }
 
-                                    BFMEContentRetreived.resourceURL = item1.Resource;
-                                    BFMEContentRetreived.LastModified = item1.LastModified1;
+                                    BFMEContentRetreived.resourceURL = siteFile.Resource;
+                                    BFMEContentRetreived.LastModified = siteFile.LastModified1;
 
                                     // Dashboards are only added to the content list when their
                                     // files could be fetched or found in the cache. Non-dashboard
                                     // site files are parsed but never added, so only dashboards
                                     // and BES items reach the sync.
-                                    if (item1.Resource.Contains("dashboard") && !retrieveDashboard(BFMEContentRetreived).Contains("Failed"))
+                                    if (siteFile.Resource.Contains("dashboard") && !retrieveDashboard(BFMEContentRetreived).Contains("Failed"))
                                     {
 
                                         ContentConfig storedBFMEContent = getStoredBFMEContent(storedBFMESiteContentList, siteName, BFMEContentRetreived);
@@ -2924,17 +2924,17 @@ namespace Sync
         /// fixlet itself. The loop stops early only after all three fields have been seen;
         /// otherwise it scans every field.
         /// </summary>
-        private void extractBfmeMimeFields(ContentConfig contentBFMERetreived, Fixlet cFIx)
+        private void extractBfmeMimeFields(ContentConfig contentBFMERetreived, Fixlet fixlet)
         {
             DateTime oDate;
             bool foundLastModdate = false;
             bool foundId = false;
             bool foundOldVersion = false;
-            foreach (var mimeField in cFIx.MIMEField)
+            foreach (var mimeField in fixlet.MIMEField)
             {
                 if (mimeField.Name == "bigfixme-modification-time")
                 {
-                    cFIx.LastModified = mimeField.Value;
+                    fixlet.LastModified = mimeField.Value;
                     // The "r" format is RFC 1123, for example "Tue, 05 Mar 2019 14:00:00 GMT".
                     // When it parses, the value is rewritten as "MM/dd/yyyy HH:mm:ss tt" in UTC.
                     // When it does not parse, the raw string stays. LastModified and
@@ -2942,7 +2942,7 @@ namespace Sync
                     // format stored by earlier runs.
                     if (DateTime.TryParseExact(mimeField.Value, "r", new CultureInfo("en-US"), System.Globalization.DateTimeStyles.None, out oDate))
                     {
-                        cFIx.LastModified = oDate.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss tt");
+                        fixlet.LastModified = oDate.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss tt");
                     }
                     foundLastModdate = true;
                 }
