@@ -22,14 +22,14 @@ namespace REST
             }
             set
             {
-                Uri dummy;
-                if (Uri.TryCreate(value, UriKind.Absolute, out dummy))
+                Uri parsed;
+                if (Uri.TryCreate(value, UriKind.Absolute, out parsed))
                 {
                     string newUrl;
-                    if (dummy.Scheme == Uri.UriSchemeHttps)
-                        newUrl = dummy.AbsoluteUri;
+                    if (parsed.Scheme == Uri.UriSchemeHttps)
+                        newUrl = parsed.AbsoluteUri;
                     else
-                        newUrl = string.Format("https://{0}:{1}{2}", dummy.DnsSafeHost, dummy.Port.ToString(), dummy.AbsolutePath);
+                        newUrl = string.Format("https://{0}:{1}{2}", parsed.DnsSafeHost, parsed.Port.ToString(), parsed.AbsolutePath);
 
                     if (newUrl.EndsWith("/api"))
                         newUrl = newUrl.Substring(0, newUrl.Length - "/api".Length);
@@ -40,8 +40,8 @@ namespace REST
 
                     // A value read as a scheme without a host (e.g. "localhost:52311") can't be
                     // rebuilt as a URL; it is ignored like a value that does not parse.
-                    if (Uri.TryCreate(newUrl, UriKind.Absolute, out dummy))
-                        URI = dummy;
+                    if (Uri.TryCreate(newUrl, UriKind.Absolute, out parsed))
+                        URI = parsed;
                 }
             }
         }

@@ -146,15 +146,15 @@ namespace REST
         {
             string cleanup = null;
             string filePath = AppDomain.CurrentDomain.BaseDirectory + "\\" + startTime.ToString("yyyyMMddHHmm") + ".xml";
-            string filePath2 = AppDomain.CurrentDomain.BaseDirectory + "\\" + startTime.ToString("yyyyMMddHHmm") + "_Synch.xml";
+            string synchFilePath = AppDomain.CurrentDomain.BaseDirectory + "\\" + startTime.ToString("yyyyMMddHHmm") + "_Synch.xml";
             if (File.Exists(filePath))
             {
-                File.Copy(filePath, filePath2, true);
+                File.Copy(filePath, synchFilePath, true);
                 
                 //cleanup
                 try
                 {
-                    var files = Directory.GetFiles(Path.GetDirectoryName(filePath2), "*_Synch.xml").OrderBy(@file => @file).ToList();
+                    var files = Directory.GetFiles(Path.GetDirectoryName(synchFilePath), "*_Synch.xml").OrderBy(@file => @file).ToList();
                     if (files.ToList().Count > 5)
                     {
                         files = files.Take(files.ToList().Count - 5).ToList();

@@ -77,7 +77,7 @@ public static RESTResult putREST(string resourceURL, Credentials credentials, RE
         if (bes != null)        //bes data
         {
             XmlSerializer _serializer = new XmlSerializer(typeof(REST.BES_Namespace.BES));
-            string xmlString = null; byte[] xmlBytes; byte[] dataReturned2;
+            string xmlString = null; byte[] xmlBytes;
             // Utf8StringWriter makes the XML declaration say utf-8, which matches the UTF8 bytes
             // sent below; a plain StringWriter would declare utf-16.
             using (StringWriter textWriter = new Utf8StringWriter())
@@ -86,7 +86,7 @@ public static RESTResult putREST(string resourceURL, Credentials credentials, RE
                 xmlString = textWriter.ToString();
             }
             xmlBytes = System.Text.Encoding.UTF8.GetBytes(xmlString);
-            try { dataReturned2 = wc.UploadData(resource, "PUT", xmlBytes); dataReturned = dataReturned2; }
+            try { dataReturned = wc.UploadData(resource, "PUT", xmlBytes); }
             catch (System.Net.WebException wex)
             {
                 string exmessage = null;
@@ -147,14 +147,14 @@ public static RESTResult putREST(string resourceURL, Credentials credentials, RE
         if (besapi != null)        //bes data
         {
             XmlSerializer _serializer = new XmlSerializer(typeof(REST.BESAPI_Namespace.BESAPI));
-            string xmlString = null; byte[] xmlBytes; byte[] dataReturned2;
+            string xmlString = null; byte[] xmlBytes;
             using (StringWriter textWriter = new Utf8StringWriter())
             {
                 _serializer.Serialize(textWriter, besapi);
                 xmlString = textWriter.ToString();
             }
             xmlBytes = System.Text.Encoding.UTF8.GetBytes(xmlString);
-            try { dataReturned2 = wc.UploadData(resource, "PUT", xmlBytes); dataReturned = dataReturned2; }
+            try { dataReturned = wc.UploadData(resource, "PUT", xmlBytes); }
             catch (System.Net.WebException wex)
             {
                 string exmessage = null;
@@ -215,7 +215,7 @@ public static RESTResult postREST(string resourceURL, Credentials credentials, R
         if (bes != null)        //bes data
         {
             XmlSerializer _serializer = new XmlSerializer(typeof(REST.BES_Namespace.BES));
-            string xmlString = null; byte[] xmlBytes; byte[] dataReturned2;
+            string xmlString = null; byte[] xmlBytes;
             using (StringWriter textWriter = new Utf8StringWriter())
             {
                 _serializer.Serialize(textWriter, bes);
@@ -225,7 +225,7 @@ public static RESTResult postREST(string resourceURL, Credentials credentials, R
             // exact text "<Target />" is matched, so other spellings of an empty element stay in.
             xmlString = xmlString.Replace("<Target />", "");
             xmlBytes = System.Text.Encoding.UTF8.GetBytes(xmlString);
-            try { dataReturned2 = wc.UploadData(resource, xmlBytes); dataReturned = dataReturned2; }
+            try { dataReturned = wc.UploadData(resource, xmlBytes); }
             catch (System.Net.WebException wex)
             {
                 string exmessage = null;
@@ -285,14 +285,14 @@ public static RESTResult postREST(string resourceURL, Credentials credentials, R
         if (besapi != null)        //bes data
         {
             XmlSerializer _serializer = new XmlSerializer(typeof(REST.BESAPI_Namespace.BESAPI));
-            string xmlString = null; byte[] xmlBytes; byte[] dataReturned2;
+            string xmlString = null; byte[] xmlBytes;
             using (StringWriter textWriter = new Utf8StringWriter())
             {
                 _serializer.Serialize(textWriter, besapi);
                 xmlString = textWriter.ToString();
             }
             xmlBytes = System.Text.Encoding.UTF8.GetBytes(xmlString);
-            try { dataReturned2 = wc.UploadData(resource, xmlBytes); dataReturned = dataReturned2; }
+            try { dataReturned = wc.UploadData(resource, xmlBytes); }
             catch (System.Net.WebException wex)
             {
                 string exmessage = null;
@@ -442,16 +442,16 @@ public static RESTResult getREST(string resourceURL, Credentials credentials, bo
             {
                 try
                 {
-                    Stream dataStream1 = myWebResponse.GetResponseStream();
+                    Stream dataStream = myWebResponse.GetResponseStream();
                     // The stream is read completely inside the RESTResult constructor, before the
                     // using block closes the response.
-                    return new RESTResult(dataStream1);
+                    return new RESTResult(dataStream);
                 }
                 catch (Exception ex) { return new RESTResult(ex); }
             }
             else
             {
-                return new RESTResult(new Exception(((HttpWebResponse)myWebResponse).StatusDescription)); ;
+                return new RESTResult(new Exception(((HttpWebResponse)myWebResponse).StatusDescription));
             }
         }
     }

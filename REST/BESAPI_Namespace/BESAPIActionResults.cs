@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Xml.Serialization;
 using System.Linq;
 
 namespace REST.BESAPI_Namespace
