@@ -16,6 +16,8 @@ namespace Tests
         {
             var plugin = new PluginFolder(keepLogs);
             plugin.Run(server.Url, StandIn.User, StandIn.Password);
+            // History is keyed by the second; runs in the same second would share one entry.
+            System.Threading.Thread.Sleep(1000);
             return plugin;
         }
 

@@ -32,6 +32,8 @@ namespace Tests
             catalogueServer = new CatalogueStandIn(catalogue.Path);
             plugin = new PluginFolder();
             plugin.Run(server.Url, StandIn.User, StandIn.Password);
+            // History is keyed by the second; runs in the same second would share one entry.
+            System.Threading.Thread.Sleep(1000);
             Variables.SetCatalogue(credentials, catalogueServer);
         }
 
