@@ -490,9 +490,9 @@ namespace Sync
                     }
                     if (!fileExist)
                     {
-                        string tmp = putFile(shortpathFile);
+                        string putResult = putFile(shortpathFile);
                         Log.Add("Info:  Adding file " + shortpathFile, Log.Stack(), startTime, false, 15);
-                        if (tmp != "Successful!")
+                        if (putResult != "Successful!")
                         {
                             //for upgrede install ERROR!
                             Log.Add("ERROR:  Failed to put file : " + shortpathFile + " in site " + InstallSiteName,

@@ -272,10 +272,10 @@ namespace Sync
                 using (Install ibfme = new Install(startTime, serverIEMCreds, debugLevel))
                 {
                     Log.Add("Updating  dashboard files ", Log.Stack(), startTime, false, 15);
-                    string x = ibfme.importBigfixMeSyncFiles(pluginPath + "\\dashboard", true);
-                    if (!String.IsNullOrEmpty(x))
+                    string result = ibfme.importBigfixMeSyncFiles(pluginPath + "\\dashboard", true);
+                    if (!String.IsNullOrEmpty(result))
                     {
-                        if (x.ToLower().StartsWith("error:"))
+                        if (result.ToLower().StartsWith("error:"))
                         {
                             Log.Add("WARNING: cannot update BigfixMe Sync dashboard files ", Log.Stack(), startTime, true, 15);
                         }
@@ -601,10 +601,10 @@ namespace Sync
                         if (masterSites != null)
                         {
                             Log.Add("\tSynching BFME sites", Log.Stack(), startTime, false, 15);
-                            string ss = bfmeSites.SyncBFMESites(infraConfig, masterSites, guidsTable);
-                            if (!String.IsNullOrEmpty(ss))
+                            string syncResult = bfmeSites.SyncBFMESites(infraConfig, masterSites, guidsTable);
+                            if (!String.IsNullOrEmpty(syncResult))
                             {
-                                if (ss.ToLower().StartsWith("error:"))
+                                if (syncResult.ToLower().StartsWith("error:"))
                                 {
                                     SyncError += "Sites Sync Errors; ";
                                 }
@@ -802,15 +802,15 @@ namespace Sync
             using (Install ibfme = new Install(startTime, serverIEMCreds, debugLevel))
             {
                 Log.Add("\tInstalling necessary files ", Log.Stack(), startTime, false, 15);
-                string x = ibfme.createBigfixMeSyncSite();
-                if (!String.IsNullOrEmpty(x) && x.ToLower().StartsWith("error:"))
+                string result = ibfme.createBigfixMeSyncSite();
+                if (!String.IsNullOrEmpty(result) && result.ToLower().StartsWith("error:"))
                 {
                     Log.Add(" FATAL: cannot create BigfixMe Sync custom site nothing can be done!", Log.Stack(), startTime, true, 15);
                     return false;
                 }
                 Log.Add("\tPutting  dashboard files ", Log.Stack(), startTime, false, 15);
-                x = ibfme.importBigfixMeSyncFiles(pluginPath + "\\dashboard", false);
-                if (!String.IsNullOrEmpty(x) && x.ToLower().StartsWith("error:"))
+                result = ibfme.importBigfixMeSyncFiles(pluginPath + "\\dashboard", false);
+                if (!String.IsNullOrEmpty(result) && result.ToLower().StartsWith("error:"))
                 {
                     Log.Add("FATAL: cannot import BigfixMe Sync dashboard files nothing can be done!", Log.Stack(), startTime, true, 15);
                     return false;
@@ -825,14 +825,14 @@ namespace Sync
                 }
 
                 Log.Add("\tPutting  besdomain files ", Log.Stack(), startTime, false, 15);
-                x = ibfme.importBigfixMeSyncFiles(pluginPath + "\\besdomain", false);
-                if (!String.IsNullOrEmpty(x) && x.ToLower().StartsWith("error:"))
+                result = ibfme.importBigfixMeSyncFiles(pluginPath + "\\besdomain", false);
+                if (!String.IsNullOrEmpty(result) && result.ToLower().StartsWith("error:"))
                 { 
                     Log.Add("Warning: Cannot import besdomain files import them manually from : " + pluginPath + "\\besdomain", Log.Stack(), startTime, true, 15);
                 }
                 Log.Add("\tImporting  install fixlets", Log.Stack(), startTime, false, 15);
-                x = ibfme.importInstallFixlets(pluginPath);
-                if (!String.IsNullOrEmpty(x) && x.ToLower().StartsWith("error:"))
+                result = ibfme.importInstallFixlets(pluginPath);
+                if (!String.IsNullOrEmpty(result) && result.ToLower().StartsWith("error:"))
                 {
                     Log.Add(" Warning: Cannot import configuration fixlets import them manually from: " + pluginPath, Log.Stack(), startTime, true, 15);
 
